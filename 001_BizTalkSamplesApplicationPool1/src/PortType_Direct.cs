@@ -1,0 +1,50 @@
+using System;
+using Microsoft.XLANGs.BaseTypes;
+using Microsoft.XLANGs.Core;
+using Microsoft.XLANGs.RuntimeTypes;
+using System.ComponentModel;
+using BizTalk.Samples.Schema;
+
+
+namespace BizTalk.Samples.ApplicationPool1 {
+    #region -- port type declaration --
+
+    /// <summary>
+    /// 
+    ///  -- PortType: PortType_Direct
+    /// 
+    /// </summary>
+    [System.Serializable]
+    [Microsoft.XLANGs.BaseTypes.BPELExportable( false )]
+    public sealed class PortType_Direct : Microsoft.BizTalk.XLANGs.BTXEngine.BTXPortBase {
+
+        public PortType_Direct(int portInfo, Microsoft.XLANGs.Core.IServiceProxy s) : base(portInfo, s) {
+        }
+
+        public PortType_Direct(PortType_Direct p) : base(p) {
+        }
+
+        /// <summary>
+        /// Clone goes through the copy constructor, so any field added to this class must also be
+        /// copied there or clones will lose it.
+        /// </summary>
+        public override Microsoft.XLANGs.Core.PortBase Clone() {
+            return new PortType_Direct(this);
+        }
+
+        #region -- operation declarations --
+
+        /// <summary>
+        /// Both operations are one-way and carry the same AppPool message type. They differ only in
+        /// name and in their position in the port's operation list, which the subscriptions refer
+        /// to by index.
+        /// </summary>
+        internal static readonly Microsoft.XLANGs.Core.OperationInfo Operation_1 = new Microsoft.XLANGs.Core.OperationInfo("Operation_1", System.Web.Services.Description.OperationFlow.OneWay, typeof(PortType_Direct), typeof(BizTalk.Samples.Schema.AppPool), null, new System.Type[] { }, new string[] { });
+        internal static readonly Microsoft.XLANGs.Core.OperationInfo Operation_2 = new Microsoft.XLANGs.Core.OperationInfo("Operation_2", System.Web.Services.Description.OperationFlow.OneWay, typeof(PortType_Direct), typeof(BizTalk.Samples.Schema.AppPool), null, new System.Type[] { }, new string[] { });
+
+        #endregion
+    }
+
+    #endregion
+
+}
