@@ -35,12 +35,12 @@ namespace BizTalk.Samples.ApplicationPool1 {
         #region -- operation declarations --
 
         /// <summary>
-        /// Both operations are one-way and carry the same AppPool message type. They differ only in
-        /// name and in their position in the port's operation list, which the subscriptions refer
+        /// Both operations are one-way: Operation_1 carries the start message and Operation_2 the
+        /// invoices. Their position in the port's operation list is what the subscriptions refer
         /// to by index.
         /// </summary>
-        internal static readonly Microsoft.XLANGs.Core.OperationInfo Operation_1 = new Microsoft.XLANGs.Core.OperationInfo("Operation_1", System.Web.Services.Description.OperationFlow.OneWay, typeof(PortType_Direct), typeof(BizTalk.Samples.Schema.AppPool), null, new System.Type[] { }, new string[] { });
-        internal static readonly Microsoft.XLANGs.Core.OperationInfo Operation_2 = new Microsoft.XLANGs.Core.OperationInfo("Operation_2", System.Web.Services.Description.OperationFlow.OneWay, typeof(PortType_Direct), typeof(BizTalk.Samples.Schema.AppPool), null, new System.Type[] { }, new string[] { });
+        internal static readonly Microsoft.XLANGs.Core.OperationInfo Operation_1 = new Microsoft.XLANGs.Core.OperationInfo("Operation_1", System.Web.Services.Description.OperationFlow.OneWay, typeof(PortType_Direct), typeof(__messagetype_BizTalk_Samples_Schema_schStartAppPool), null, new System.Type[] { }, new string[] { });
+        internal static readonly Microsoft.XLANGs.Core.OperationInfo Operation_2 = new Microsoft.XLANGs.Core.OperationInfo("Operation_2", System.Web.Services.Description.OperationFlow.OneWay, typeof(PortType_Direct), typeof(__messagetype_BizTalk_Samples_Schema_schInvoice), null, new System.Type[] { }, new string[] { });
 
         #endregion
     }

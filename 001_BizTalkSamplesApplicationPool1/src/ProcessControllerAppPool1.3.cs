@@ -619,8 +619,8 @@ namespace BizTalk.Samples.ApplicationPool1
         /// <summary>
         /// Runs one resumable step of scope3 as a state machine keyed on segment.Progress. Each
         /// case finishes by recording the next progress value, so a resumed run re-enters at the
-        /// first unfinished case and does not redo earlier ones. Jumping means the engine has taken
-        /// over control, and Blocked means a lock is not free yet. In both cases the same case
+        /// first unfinished case and does not redo earlier ones. Paused means the engine asked the
+        /// instance to pause, and Blocked means a lock is not free yet. In both cases the same case
         /// number runs again on the next call.
         /// </summary>
         public Microsoft.XLANGs.Core.StopConditions segment10(Microsoft.XLANGs.Core.StopConditions stopOn)
@@ -645,7 +645,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         dcContext.PrologueCompleted = true;
                         if (!base.PostProgressInc(segment, dcContext, 1))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         goto case 1;
@@ -654,15 +654,15 @@ namespace BizTalk.Samples.ApplicationPool1
                         // instance resumes after this point, the event is not fired a second time.
                         if (!base.PreProgressInc(segment, dcContext, 2))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         this.Tracker.FireEvent(__eventLocations[66], __eventData[5], this._stateMgrs[7].TrackDataStream);
                         // Under a debugger the step pauses here, once the event has fired, with
-                        // the Called stop condition.
+                        // the InBreakpoint stop condition.
                         if (base.IsDebugged)
                         {
-                            return StopConditions.Called;
+                            return StopConditions.InBreakpoint;
                         }
                         
                         goto case 2;
@@ -677,7 +677,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         
                         if (!base.PostProgressInc(segment, dcContext, 3))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         goto case 3;
@@ -693,7 +693,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         
                         if (!base.PostProgressInc(segment, dcContext, 4))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         goto case 4;
@@ -705,7 +705,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         
                         if (!base.PostProgressInc(segment, dcContext, 5))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         goto case 5;
@@ -717,7 +717,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         
                         if (!base.PostProgressInc(segment, dcContext, 6))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         goto case 6;
@@ -729,7 +729,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         
                         if (!base.PostProgressInc(segment, dcContext, 7))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         goto case 7;
@@ -741,7 +741,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         
                         if (!base.PostProgressInc(segment, dcContext, 8))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         goto case 8;
@@ -753,7 +753,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         
                         if (!base.PostProgressInc(segment, dcContext, 9))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         goto case 9;
@@ -765,7 +765,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         context.__intRunningInstancesMaster = ((int)(((Microsoft.XLANGs.Core.Part)(context.__msgStartAppPoolWorking.part)).GetDistinguishedField("RunningInstances")));
                         if (!base.PostProgressInc(segment, dcContext, 10))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         goto case 10;
@@ -774,13 +774,13 @@ namespace BizTalk.Samples.ApplicationPool1
                         // reorder the reads, the tracked point moves with them.
                         if (!base.PreProgressInc(segment, dcContext, 11))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         this.Tracker.FireEvent(__eventLocations[67], __eventData[6], this._stateMgrs[7].TrackDataStream);
                         if (base.IsDebugged)
                         {
-                            return StopConditions.Called;
+                            return StopConditions.InBreakpoint;
                         }
                         
                         goto case 11;
@@ -791,7 +791,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         context.__intStopSuspendedLimitMaster = ((int)(((Microsoft.XLANGs.Core.Part)(context.__msgStartAppPoolWorking.part)).GetDistinguishedField("StopSuspendedLimit")));
                         if (!base.PostProgressInc(segment, dcContext, 12))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         goto case 12;
@@ -801,7 +801,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         context.__intHoldTimeSecMaster = ((int)(((Microsoft.XLANGs.Core.Part)(context.__msgStartAppPoolWorking.part)).GetDistinguishedField("WMIIntervalSec")));
                         if (!base.PostProgressInc(segment, dcContext, 13))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         goto case 13;
@@ -811,7 +811,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         context.__boolStopOnSuspendsMaster = ((bool)(((Microsoft.XLANGs.Core.Part)(context.__msgStartAppPoolWorking.part)).GetDistinguishedField("StopOnSuspends")));
                         if (!base.PostProgressInc(segment, dcContext, 14))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         goto case 14;
@@ -819,7 +819,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         context.__boolIncludeDehydratedMaster = ((bool)(((Microsoft.XLANGs.Core.Part)(context.__msgStartAppPoolWorking.part)).GetDistinguishedField("IncludeDehydrated")));
                         if (!base.PostProgressInc(segment, dcContext, 15))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         goto case 15;
@@ -829,7 +829,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         context.__intCacheRefreshMin = ((int)(((Microsoft.XLANGs.Core.Part)(context.__msgStartAppPoolWorking.part)).GetDistinguishedField("RuleRefreshIntervalMin")));
                         if (!base.PostProgressInc(segment, dcContext, 16))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         goto case 16;
@@ -843,7 +843,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         
                         if (!base.PostProgressInc(segment, dcContext, 17))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         goto case 17;
@@ -852,7 +852,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         // commit.
                         if (!base.PreProgressInc(segment, dcContext, 18))
                         {
-                            return StopConditions.Jumping;
+                            return StopConditions.Paused;
                         }
                         
                         ((Context)(dcContext_child)).OnCommit();
@@ -866,7 +866,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         goto default;
                     default:
                         {
-                            return StopConditions.Continuable;
+                            return StopConditions.Completed;
                         }
                 }
             }

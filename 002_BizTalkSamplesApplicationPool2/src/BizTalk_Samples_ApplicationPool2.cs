@@ -55,6 +55,29 @@ namespace BizTalk.Samples.ApplicationPool2 {
         }
     }
     
+    /// <summary>
+    /// Part wrapper of the start-app-pool message: its one part holds a schStartAppPool document,
+    /// whose distinguished fields the controllers read and write by name.
+    /// </summary>
+    [System.SerializableAttribute()]
+    public sealed class __BizTalk_Samples_Schema_schStartAppPool__ : Microsoft.XLANGs.Core.Part {
+        
+        public __BizTalk_Samples_Schema_schStartAppPool__(Microsoft.XLANGs.Core.XMessage msg, string name, int index) : 
+                base(msg, name, index) {
+        }
+    }
+    
+    /// <summary>
+    /// Part wrapper of the purchase order message: its one part holds a schPurchaseOrder document.
+    /// </summary>
+    [System.SerializableAttribute()]
+    public sealed class __BizTalk_Samples_Schema_schPurchaseOrder__ : Microsoft.XLANGs.Core.Part {
+        
+        public __BizTalk_Samples_Schema_schPurchaseOrder__(Microsoft.XLANGs.Core.XMessage msg, string name, int index) : 
+                base(msg, name, index) {
+        }
+    }
+    
     [Microsoft.XLANGs.BaseTypes.BPELExportableAttribute(false)]
     public sealed class _MODULE_PROXY_ {
     }

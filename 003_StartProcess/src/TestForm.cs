@@ -12,15 +12,22 @@ namespace StartProcess
 	/// </summary>
 	public class TestForm : System.Windows.Forms.Form
 	{
-        // Directory path. 
-        string directoryPath = @"C:\ApplicationPoolSample\";
+        // Directory path: the sample root from App.config (appSettings "SampleRoot"), with the
+        // code's own default.
+        static string directoryPath = System.Configuration.ConfigurationManager.AppSettings["SampleRoot"] ?? @"C:\ApplicationPoolSample\";
 
 		// WMI Helper Class
 		private OrchestrationInfo myInfoRequest = new OrchestrationInfo();
 
         // Paths of the directories that the Application Pool orchestrations will use.
-        DirectoryInfo appPoolLoc1 = new DirectoryInfo(@"C:\ApplicationPoolSample\Out\AppPool1\");
-        DirectoryInfo appPoolLoc2 = new DirectoryInfo(@"C:\ApplicationPoolSample\Out\AppPool2\");
+        DirectoryInfo appPoolLoc1 = new DirectoryInfo(LocalPath(directoryPath + @"Out\AppPool1\"));
+        DirectoryInfo appPoolLoc2 = new DirectoryInfo(LocalPath(directoryPath + @"Out\AppPool2\"));
+
+        // Turns the backslashes of a path built here into the platform's separator.
+        static string LocalPath(string path)
+        {
+            return path.Replace('\\', Path.DirectorySeparatorChar);
+        }
 
 		private System.Windows.Forms.Button startAppPool1;
         private System.Windows.Forms.Button sendWorkersAppPool1;
@@ -548,7 +555,7 @@ namespace StartProcess
                 // Generate a unique file name.
                 Guid g = Guid.NewGuid();
                 // Copy file to Application Pool1 Source - Will be started up by File Adapter.
-                File.Copy(directoryPath + @"TestFiles\Invoice.xml", directoryPath + @"In\AppPool1\" + g.ToString() + ".xml");
+                File.Copy(LocalPath(directoryPath + @"TestFiles\Invoice.xml"), LocalPath(directoryPath + @"In\AppPool1\" + g.ToString() + ".xml"));
 			}
 		}
 
@@ -575,7 +582,7 @@ namespace StartProcess
                 // Generate a unique file name.
                 Guid g = Guid.NewGuid();
                 // Copy file to Application Pool2 Source - Will be started up by File Adapter.
-                File.Copy(directoryPath + @"TestFiles\PurchaseOrder.xml", directoryPath + @"In\AppPool2\" + g.ToString() + ".xml");
+                File.Copy(LocalPath(directoryPath + @"TestFiles\PurchaseOrder.xml"), LocalPath(directoryPath + @"In\AppPool2\" + g.ToString() + ".xml"));
 			}
 		}
 
@@ -589,7 +596,7 @@ namespace StartProcess
             // Generate a unique file name.
             Guid g = Guid.NewGuid();
             // Copy file to Application Pool1 Source - Will be started up by File Adapter.
-            File.Copy(directoryPath + @"TestFiles\StartAppPool.xml", directoryPath + @"In\AppPool1\" + @"Start" + g.ToString() + ".xml");
+            File.Copy(LocalPath(directoryPath + @"TestFiles\StartAppPool.xml"), LocalPath(directoryPath + @"In\AppPool1\" + @"Start" + g.ToString() + ".xml"));
 			
 			// Set Status Textbox
 			statusAppPool1.Text = "Starting...";
@@ -609,7 +616,7 @@ namespace StartProcess
             // Generate a unique file name.
             Guid g = Guid.NewGuid();
             // Copy file to Application Pool2 Source - Will be started up by File Adapter.
-            File.Copy(directoryPath + @"TestFiles\StartAppPool.xml", directoryPath + @"In\AppPool2\" + @"Start" + g.ToString() + ".xml");
+            File.Copy(LocalPath(directoryPath + @"TestFiles\StartAppPool.xml"), LocalPath(directoryPath + @"In\AppPool2\" + @"Start" + g.ToString() + ".xml"));
 			
 			// Set Status Textbox
 			statusAppPool2.Text = "Starting...";
