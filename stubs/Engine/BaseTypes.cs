@@ -1,7 +1,7 @@
 // Stand-in for the orchestration engine's Microsoft.XLANGs.BaseTypes namespace: the attributes,
 // enums and base types that the project's orchestrations and schemas use, and no others. Most
 // attributes only carry what the compiled orchestrations declare; the host reads
-// MessageTypeAttribute, SchemaAttribute and DistinguishedFieldAttribute.
+// MessageTypeAttribute and DistinguishedFieldAttribute.
 using System;
 
 namespace Microsoft.XLANGs.BaseTypes
@@ -38,13 +38,7 @@ namespace Microsoft.XLANGs.BaseTypes
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class SchemaAttribute : Attribute
     {
-        public SchemaAttribute(string targetNamespace, string rootElement)
-        {
-            TargetNamespace = targetNamespace;
-            RootElement = rootElement;
-        }
-        public string TargetNamespace { get; }
-        public string RootElement { get; }
+        public SchemaAttribute(string targetNamespace, string rootElement) { }
     }
 
     /// <summary>Declares a distinguished field of a schema: a child element of the root read and written by name as a .NET type.</summary>

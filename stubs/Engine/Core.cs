@@ -422,7 +422,7 @@ namespace Microsoft.XLANGs.Core
         }
     }
 
-    public enum InstanceState { Running, Suspended, Terminated, Completed }
+    internal enum InstanceState { Running, Suspended, Terminated, Completed }
 
     /// <summary>An orchestration instance; the host creates it, runs its segments and ends it.</summary>
     public abstract class Service : IServiceProxy

@@ -22,7 +22,7 @@ namespace StandIn
     public sealed class Host
     {
         /// <summary>Where the counts are published: appSettings "HostStatusFile", by default in the temp folder.</summary>
-        public static string StatusFile => ConfigurationManager.AppSettings["HostStatusFile"] ?? Path.Combine(Path.GetTempPath(), "ApplicationPoolHost.status");
+        static string StatusFile => ConfigurationManager.AppSettings["HostStatusFile"] ?? Path.Combine(Path.GetTempPath(), "ApplicationPoolHost.status");
 
         readonly List<Type> _orchestrations = new List<Type>();
         readonly Dictionary<Type, Guid[]> _subscriptionIds = new Dictionary<Type, Guid[]>();
