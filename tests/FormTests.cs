@@ -125,7 +125,10 @@ namespace ApplicationPool.Tests
                 });
                 Assert.Equal(5, max);
                 Assert.InRange(shown, 1, 5);
-                Sample.Assert(() => form.Controls["receivedAppPool1"].Text == "7", "7 received", 10, Pump);
+                Click(form, "stopTimers");
+                Click(form, "updateInstanceInfo");
+                Assert.Equal("7", form.Controls["receivedAppPool1"].Text);
+                Assert.Equal("0", form.Controls["runInst1"].Text);
 
                 Click(form, "cleanUP");
                 Assert.Equal("Not Ready", form.Controls["statusAppPool1"].Text);

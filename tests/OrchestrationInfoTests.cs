@@ -31,6 +31,7 @@ namespace ApplicationPool.Tests
                 Assert.Equal(1, Sample.Info.GetRunningInfo(Sample.Controller1, 1, 0, false, false));
                 Assert.Equal(0, Sample.Info.GetRunningSuspend(Sample.Controller1));
                 Assert.Equal(0, Sample.Info.GetRunningNumbers("BizTalk.Samples.ApplicationPool1.NoSuchOrchestration", true));
+                Assert.Equal(0, Sample.Info.GetRunningNumbers(@"No'Such\Orchestration", true));
             }
         }
 
