@@ -62,7 +62,7 @@ namespace Microsoft.XLANGs.Core
         internal readonly int ContextIndex;
         internal readonly int Index;
         internal Service Service;
-        internal bool Live, Queued, WaitsOnChildren;
+        internal bool Live, Queued;
         internal int PendingChildren;
         internal Subscription WaitingOn;
 
@@ -80,7 +80,6 @@ namespace Microsoft.XLANGs.Core
         /// <summary>Starts the given segments side by side; this one waits until each has called PredecessorDone.</summary>
         public void RunSegments(Segment[] segments, Service service)
         {
-            WaitsOnChildren = true;
             PendingChildren += segments.Length;
             foreach (var segment in segments)
                 service.Host.Start(segment);
@@ -91,7 +90,6 @@ namespace Microsoft.XLANGs.Core
             if (--PendingChildren <= 0)
             {
                 PendingChildren = 0;
-                WaitsOnChildren = false;
                 service.Host.Enqueue(this);
             }
         }
@@ -363,7 +361,6 @@ namespace Microsoft.XLANGs.Core
         public void StartContext(Segment segment, Context child)
         {
             child.Parent = this;
-            segment.WaitsOnChildren = true;
             segment.PendingChildren++;
             _service.Host.Start(child.InitialSegment);
         }

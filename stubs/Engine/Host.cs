@@ -176,7 +176,6 @@ namespace StandIn
         {
             segment.Progress = 0;
             segment.Live = true;
-            segment.WaitsOnChildren = false;
             segment.PendingChildren = 0;
             segment.WaitingOn = null;
             Enqueue(segment);
@@ -205,7 +204,7 @@ namespace StandIn
                 {
                     if (result == StopConditions.Completed)
                         segment.Live = false;
-                    else if (result != StopConditions.Blocked || !(segment.WaitsOnChildren || segment.WaitingOn != null))
+                    else if (result != StopConditions.Blocked || !(segment.PendingChildren > 0 || segment.WaitingOn != null))
                         Enqueue(segment);
                 }
             }
