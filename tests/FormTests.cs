@@ -75,7 +75,9 @@ namespace ApplicationPool.Tests
             using (var form = Open())
             {
                 Click(form, "startAppPool1");
+                Click(form, "startAppPool2");
                 Assert.False(form.Controls["startAppPool1"].Enabled);
+                Assert.False(form.Controls["startAppPool2"].Enabled);
                 Assert.False(form.Controls["sendWorkersAppPool2"].Enabled);
                 Click(form, "activateAll");
                 foreach (var button in new[] { "startAppPool1", "startAppPool2", "sendWorkersAppPool1", "sendWorkersAppPool2" })
@@ -100,40 +102,89 @@ namespace ApplicationPool.Tests
             }
         }
 
-        /// <summary>The whole sample as its user runs it: Start App Pool 1 until Ready, more invoices than the limit, Clean Up.</summary>
-        [Fact]
-        public void FormStartsPoolOneAndItsControllerPacesTheWorkers()
+        /// <summary>The throttle loop's -1 branch: with no Out folder every worker's send fails and the worker is suspended. Once the
+        /// pool's slots are full the controller checks again until the suspended workers reach the policy's StopSuspendedLimit (5),
+        /// then suspends itself; the form's timer and Update Instance Info show the suspended workers.</summary>
+        [Theory]
+        [InlineData(1, Sample.Controller1, Sample.Worker1, "Invoice.xml", 5)]
+        [InlineData(2, Sample.Controller2, Sample.Worker2, "PurchaseOrder.xml", 6)]
+        public void ControllerSuspendsItselfAtTheSuspendedLimitAndTheFormShowsTheSuspended(int pool, string controller, string worker, string testFile, int messages)
+        {
+            using (var sample = new Sample())
+            {
+                sample.StartController(pool);
+                var outFolder = Path.Combine(Sample.Root, "Out", "AppPool" + pool);
+                Directory.Delete(outFolder, true);
+                for (int i = 0; i < messages; i++)
+                    sample.Drop(pool, testFile);
+                Sample.Assert(() => Sample.Info.GetRunningSuspend(controller) == 1, "the controller suspends itself", 60);
+                Assert.Equal(messages, Sample.Info.GetRunningSuspend(worker));
+                Assert.Contains(controller + " has indicated the limit on suspended Orchestration Instances for " + worker + " has been reached.", sample.Log);
+
+                Directory.CreateDirectory(outFolder);
+                using (var form = Open())
+                {
+                    Click(form, "activateAll");
+                    form.Controls["numWorkers" + pool].Text = "0";
+                    Click(form, "sendWorkersAppPool" + pool);
+                    Sample.Assert(() => form.Controls["suspendInst" + pool].Text == messages.ToString(), "the timer shows the suspended workers", 10, Pump);
+                    Click(form, "stopTimers");
+                    form.Controls["suspendInst" + pool].Text = "";
+                    Click(form, "updateInstanceInfo");
+                    Assert.Equal(messages.ToString(), form.Controls["suspendInst" + pool].Text);
+                }
+            }
+        }
+
+        /// <summary>The whole sample as its user runs it, for each pool: Start App Pool until Ready, more messages than the limit, Clean Up.</summary>
+        [Theory]
+        [InlineData(1, Sample.Worker1, 5)]
+        [InlineData(2, Sample.Worker2, 3)]
+        public void FormStartsAPoolAndItsControllerPacesTheWorkers(int pool, string worker, int limit)
         {
             using (var sample = new Sample())
             using (var form = Open())
             {
                 sample.StartHost();
-                Click(form, "startAppPool1");
-                Assert.Equal("Starting...", form.Controls["statusAppPool1"].Text);
-                Sample.Assert(() => form.Controls["statusAppPool1"].Text == "Ready", "pool 1 is Ready", 30, Pump);
-                Assert.True(form.Controls["sendWorkersAppPool1"].Enabled);
-                Assert.False(form.Controls["startAppPool1"].Enabled);
+                Click(form, "startAppPool" + pool);
+                Assert.Equal("Starting...", form.Controls["statusAppPool" + pool].Text);
+                Sample.Assert(() => form.Controls["statusAppPool" + pool].Text == "Ready", "pool " + pool + " is Ready", 30, Pump);
+                Assert.True(form.Controls["sendWorkersAppPool" + pool].Enabled);
+                Assert.False(form.Controls["startAppPool" + pool].Enabled);
+                // Ready counts the controller as soon as it runs; as a user would, let it take its start message first.
+                Sample.ControllerWaits(pool);
 
-                form.Controls["numWorkers1"].Text = "7";
-                Click(form, "sendWorkersAppPool1");
-                Assert.Equal("7", form.Controls["submittedAppPool1"].Text);
+                form.Controls["numWorkers" + pool].Text = "7";
+                Click(form, "sendWorkersAppPool" + pool);
+                Assert.Equal("7", form.Controls["submittedAppPool" + pool].Text);
+                Assert.Equal("0", form.Controls["submittedAppPool" + (3 - pool)].Text);
+                // Update Instance Info shows the running workers as the management query counts them; the timer shows them too.
+                bool updated = false;
                 int shown = 0;
-                int max = Sample.MaxRunningUntilAllOut(Sample.Worker1, 1, 7, () =>
+                int max = Sample.MaxRunningUntilAllOut(worker, pool, 7, () =>
                 {
+                    if (!updated)
+                    {
+                        int running = Sample.Info.GetRunningNumbers(worker, true);
+                        Click(form, "updateInstanceInfo");
+                        updated = running > 0 && form.Controls["runInst" + pool].Text == running.ToString();
+                        form.Controls["runInst" + pool].Text = "0";
+                    }
                     Pump();
-                    shown = System.Math.Max(shown, int.Parse(form.Controls["runInst1"].Text));
+                    shown = System.Math.Max(shown, int.Parse(form.Controls["runInst" + pool].Text));
                 });
-                Assert.Equal(5, max);
-                Assert.InRange(shown, 1, 5);
+                Assert.Equal(limit, max);
+                Assert.True(updated, "Update Instance Info showed the running workers");
+                Assert.InRange(shown, 1, limit);
                 Click(form, "stopTimers");
                 Click(form, "updateInstanceInfo");
-                Assert.Equal("7", form.Controls["receivedAppPool1"].Text);
-                Assert.Equal("0", form.Controls["runInst1"].Text);
+                Assert.Equal("7", form.Controls["receivedAppPool" + pool].Text);
+                Assert.Equal("0", form.Controls["runInst" + pool].Text);
 
                 Click(form, "cleanUP");
-                Assert.Equal("Not Ready", form.Controls["statusAppPool1"].Text);
-                Sample.Assert(() => form.Controls["statusAppPool1"].Text == "Ready", "pool 1 is Ready again", 10, Pump);
-                Assert.Equal("0", form.Controls["receivedAppPool1"].Text);
+                Assert.Equal("Not Ready", form.Controls["statusAppPool" + pool].Text);
+                Sample.Assert(() => form.Controls["statusAppPool" + pool].Text == "Ready", "pool " + pool + " is Ready again", 30, Pump);
+                Assert.Equal("0", form.Controls["receivedAppPool" + pool].Text);
             }
         }
     }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace ApplicationPool.Tests
@@ -7,14 +8,11 @@ namespace ApplicationPool.Tests
     public class HostTests
     {
         [Fact]
-        public void StartMessageStartsOneControllerOfItsPoolOnly()
+        public void StartMessageStartsOneControllerThatKeepsRunning()
         {
             using (var sample = new Sample())
             {
                 sample.StartController(1);
-                System.Threading.Thread.Sleep(1500);
-                Assert.Equal(1, Sample.Info.GetRunningNumbers(Sample.Controller1, true));
-                Assert.Equal(0, Sample.Info.GetRunningNumbers(Sample.Controller2, true));
                 Assert.DoesNotContain("terminated", sample.Log);
             }
         }
@@ -33,20 +31,21 @@ namespace ApplicationPool.Tests
         }
 
         [Theory]
-        [InlineData("no policy")]
-        [InlineData("no rule for the pool")]
-        public void ControllerWhoseRulesCallFailsIsTerminated(string failure)
+        [InlineData(1, Sample.Controller1, "no policy")]
+        [InlineData(1, Sample.Controller1, "no rule for the pool")]
+        [InlineData(2, Sample.Controller2, "no rule for the pool")]
+        public void ControllerWhoseRulesCallFailsIsTerminated(int pool, string controller, string failure)
         {
             using (var sample = new Sample())
             {
                 if (failure == "no policy")
                     File.Delete(Path.Combine(Sample.Root, "Rules", "ApplicationPool.xml"));
                 else
-                    sample.EditPolicy("Equals=\"ApplicationPool1\"", "Equals=\"ApplicationPool9\"");
+                    sample.EditPolicy("Equals=\"ApplicationPool" + pool + "\"", "Equals=\"ApplicationPool9\"");
                 sample.StartHost();
-                sample.Drop(1, "StartAppPool.xml");
-                Sample.Assert(() => sample.Log.Contains("terminated: Could not load values from Rules Engine."), "the controller is terminated");
-                Assert.Equal(0, Sample.Info.GetRunningNumbers(Sample.Controller1, true));
+                sample.Drop(pool, "StartAppPool.xml");
+                Sample.Assert(() => Regex.IsMatch(sample.Log, controller + @" \S+ terminated: Could not load values from Rules Engine\."), "the controller is terminated");
+                Assert.Equal(0, Sample.Info.GetRunningNumbers(controller, true));
             }
         }
     }

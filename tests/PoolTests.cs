@@ -1,3 +1,4 @@
+using System.IO;
 using System.Xml.Linq;
 using Xunit;
 
@@ -37,18 +38,30 @@ namespace ApplicationPool.Tests
             }
         }
 
+        /// <summary>At its refresh, a minute after the start, the running controller takes the policy anew: a new limit and a new
+        /// refresh interval. When the policy is gone the refresh's rules call fails and, as no enclosing scope compensates, the
+        /// controller is suspended.</summary>
         [Fact]
-        public void RunningControllerTakesAChangedLimitAtItsRefresh()
+        public void RunningControllerTakesThePolicyAtItsRefreshAndIsSuspendedWhenItFails()
         {
             using (var sample = new Sample())
             {
-                sample.EditPolicy("<Action Field=\"RuleRefreshIntervalMin\" Value=\"1\" />", "<Action Field=\"RuleRefreshIntervalMin\" Value=\"0\" />");
+                sample.EditPolicy("<Action Field=\"RunningInstances\" Value=\"5\" />", "<Action Field=\"RunningInstances\" Value=\"0\" />");
                 sample.StartController(1);
-                sample.EditPolicy("<Action Field=\"RunningInstances\" Value=\"5\" />", "<Action Field=\"RunningInstances\" Value=\"2\" />");
-                System.Threading.Thread.Sleep(1000);
                 for (int i = 0; i < 4; i++)
                     sample.Drop(1, "Invoice.xml");
+                // No worker runs under the limit 0, so the invoices get out only once the refresh has taken the limit 2.
+                sample.EditPolicy("<Action Field=\"RunningInstances\" Value=\"0\" />", "<Action Field=\"RunningInstances\" Value=\"2\" />");
+                sample.EditPolicy("<Action Field=\"RuleRefreshIntervalMin\" Value=\"1\" />", "<Action Field=\"RuleRefreshIntervalMin\" Value=\"0\" />");
                 Assert.Equal(2, Sample.MaxRunningUntilAllOut(Sample.Worker1, 1, 4));
+
+                // The refresh now comes at once, and finds no policy.
+                File.Delete(Path.Combine(Sample.Root, "Rules", "ApplicationPool.xml"));
+                Sample.Assert(() => Sample.Info.GetRunningSuspend(Sample.Controller1) == 1, "the controller is suspended");
+                Assert.Equal(0, Sample.Info.GetRunningNumbers(Sample.Controller1, true));
+                Assert.Equal(-1, Sample.Info.GetRunningInfo(Sample.Controller1, 5, 1, true, true));
+                Assert.Equal(1, Sample.Info.GetRunningInfo(Sample.Controller1, 5, 2, true, true));
+                Assert.Equal(1, Sample.Info.GetRunningInfo(Sample.Controller1, 5, 1, true, false));
             }
         }
     }

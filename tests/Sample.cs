@@ -63,7 +63,14 @@ namespace ApplicationPool.Tests
         {
             StartHost();
             Drop(pool, "StartAppPool.xml");
-            Assert(() => Info.GetRunningNumbers(pool == 1 ? Controller1 : Controller2, true) == 1, "the controller runs");
+            ControllerWaits(pool);
+        }
+
+        /// <summary>Waits until the pool's controller runs and is dehydrated: it has taken its start message and waits in its loops.</summary>
+        public static void ControllerWaits(int pool)
+        {
+            var controller = pool == 1 ? Controller1 : Controller2;
+            Assert(() => Info.GetRunningNumbers(controller, true) == 1 && Info.GetRunningNumbers(controller, false) == 0, "the controller waits in its loops");
         }
 
         public void Drop(int pool, string testFile)

@@ -6,7 +6,7 @@ namespace BizTalk.Samples.ApplicationPool1
     using Microsoft.BizTalk.XLANGs.BTXEngine;
 
     /// <summary>
-    /// The worker of pool 1. ProcessControllerAppPool2 execs it with the invoice it has just
+    /// The worker of pool 1. ProcessControllerAppPool1 execs it with the invoice it has just
     /// received; it holds the invoice for a few seconds, as submitting takes time, then sends it
     /// through Port_Send to the pool's Out folder and ends. While it holds it counts as a running
     /// instance, which is what the controller's limit is measured against.

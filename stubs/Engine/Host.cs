@@ -243,8 +243,10 @@ namespace StandIn
 
         internal void Send(Service instance, string port, XMessage message)
         {
+            // Written whole under another name, then moved in, so that no reader sees half a file.
             var file = Path.Combine(_sendPorts[instance.GetType().FullName + "/" + port], message.MessageId + ".xml");
-            message.Body.TypedValue.Save(file);
+            message.Body.TypedValue.Save(file + ".tmp");
+            File.Move(file + ".tmp", file);
         }
 
         /// <summary>Writes the counts per orchestration (active, dehydrated, suspended) when they have changed.</summary>
