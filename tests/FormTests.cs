@@ -136,6 +136,29 @@ namespace ApplicationPool.Tests
             }
         }
 
+        /// <summary>Both pools started, and pool 1 Ready while pool 2's controller is still starting: the form goes on polling
+        /// until pool 2 is Ready too, then stops its pool timer.</summary>
+        [Fact]
+        public void PoolStillStartingBecomesReadyAfterTheOther()
+        {
+            using (var sample = new Sample())
+            using (var form = Open())
+            {
+                sample.StartHost();
+                Click(form, "startAppPool1");
+                Sample.ControllerWaits(1);
+                sample.WhileHostHeld(() =>
+                {
+                    Click(form, "startAppPool2");
+                    Sample.Assert(() => form.Controls["statusAppPool1"].Text == "Ready", "pool 1 is Ready", 30, Pump);
+                    Assert.Equal("Starting...", form.Controls["statusAppPool2"].Text);
+                });
+                Sample.Assert(() => form.Controls["statusAppPool2"].Text == "Ready", "pool 2 is Ready", 30, Pump);
+                Assert.True(form.Controls["sendWorkersAppPool2"].Enabled);
+                Assert.False(TimerEnabled(form, "timerAppPool"));
+            }
+        }
+
         /// <summary>The whole sample as its user runs it, for each pool: Start App Pool until Ready, more messages than the limit, Clean Up.</summary>
         [Theory]
         [InlineData(1, Sample.Worker1, 5)]

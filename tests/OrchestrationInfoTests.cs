@@ -28,6 +28,8 @@ namespace ApplicationPool.Tests
                 Assert.Equal(1, Sample.Info.GetRunningInfo(Sample.Controller1, 1, 0, false, false));
                 Assert.Equal(0, Sample.Info.GetRunningSuspend(Sample.Controller1));
                 Assert.Equal(0, Sample.Info.GetRunningNumbers(@"No'Such\Orchestration", true));
+                // A name that no orchestration has is an error finding it, not room to send.
+                Assert.Equal(-2, Sample.Info.GetRunningInfo(@"No'Such\Orchestration", 1, 0, true, false));
             }
         }
     }

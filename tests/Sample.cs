@@ -58,6 +58,13 @@ namespace ApplicationPool.Tests
             _host.Start();
         }
 
+        /// <summary>Runs the action while the host is held at its next log line, such as an instance's start, before it publishes it.</summary>
+        public void WhileHostHeld(Action action)
+        {
+            lock (_syncLog)
+                action();
+        }
+
         /// <summary>Starts the host and a controller of the pool, and waits until it waits in its loops.</summary>
         public void StartController(int pool)
         {

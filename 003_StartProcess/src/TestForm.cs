@@ -467,17 +467,18 @@ namespace StartProcess
                 this.sendWorkersAppPool1.Enabled = true;
                 this.startAppPool1.Enabled = false;
                 this.statusAppPool1.Text = "Ready";
-                // Both pools share this one timer, so stopping it as soon as pool 1 reports ready
-                // also stops polling for pool 2; if pool 2 is still starting, its status stays
-                // "Starting..." until Clean Up or a start button restarts the timer.
-                timerAppPool.Stop();
+                // Both pools share this one timer, so it stops here only when pool 2 is not still
+                // starting; else it goes on polling for pool 2.
+                if (this.statusAppPool2.Text != "Starting...")
+                    timerAppPool.Stop();
             }
             if (pl2 == 1)
             {
                 this.sendWorkersAppPool2.Enabled = true;
                 this.startAppPool2.Enabled = false;
                 this.statusAppPool2.Text = "Ready";
-                timerAppPool.Stop();
+                if (this.statusAppPool1.Text != "Starting...")
+                    timerAppPool.Stop();
             }
 		}
 

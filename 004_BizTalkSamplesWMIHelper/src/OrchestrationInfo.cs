@@ -34,23 +34,27 @@ namespace BizTalk.Samples.WMIHelper
             try
             {
                 //Find out how many orchesrations there are in the group
-                System.Management.ManagementObjectSearcher mos = new System.Management.ManagementObjectSearcher();
+                using System.Management.ManagementObjectSearcher mos = new System.Management.ManagementObjectSearcher();
                 System.Management.ManagementScope scope = new System.Management.ManagementScope(@"root\MicrosoftBizTalkServer");
                 mos.Scope = scope;
                 System.Management.SelectQuery query = new System.Management.SelectQuery();
                 query.QueryString = @"SELECT * FROM MSBTS_Orchestration WHERE Name = '" + EscapeWql(orchName) + "'";
                 mos.Query = query;
-                System.Management.ManagementObjectCollection results = mos.Get();
-                // If no orchestration matches the name, the loop never runs and the counts stay 0,
-                // so a misspelled name reads as "nothing running" rather than an error. If several
-                // objects match, only the last one's counts are kept.
+                using System.Management.ManagementObjectCollection results = mos.Get();
+                // If no orchestration matches the name, for example a misspelled one, that is an
+                // error finding it. If several objects match, only the last one's counts are kept.
+                if (results.Count == 0)
+                {
+                    result = -2;
+                    return result;
+                }
                 foreach (System.Management.ManagementObject mgmtObj in results)
                 {
                     // QueryInstanceInfo takes its parameter object from the class definition, so
                     // the input comes from GetMethodParameters even though no values are set on
                     // it.
-                    System.Management.ManagementBaseObject inParams = mgmtObj.GetMethodParameters("QueryInstanceInfo");
-                    System.Management.ManagementBaseObject outParams = mgmtObj.InvokeMethod("QueryInstanceInfo", inParams, null);
+                    using System.Management.ManagementBaseObject inParams = mgmtObj.GetMethodParameters("QueryInstanceInfo");
+                    using System.Management.ManagementBaseObject outParams = mgmtObj.InvokeMethod("QueryInstanceInfo", inParams, null);
 
                     // Convert.ToInt32 turns a missing or null property into 0 instead of throwing.
                     int numberOfRunningActiveInstances = Convert.ToInt32(outParams["NumberOfRunningActiveInstances"]);
@@ -66,6 +70,7 @@ namespace BizTalk.Samples.WMIHelper
                     {
                         currentRunning = numberOfRunningActiveInstances;
                     }
+                    mgmtObj.Dispose();
                 }
             }
             catch (Exception)
@@ -111,17 +116,17 @@ namespace BizTalk.Samples.WMIHelper
             try
             {
                 //Find out how many orchesrations there are in the group
-                System.Management.ManagementObjectSearcher mos = new System.Management.ManagementObjectSearcher();
+                using System.Management.ManagementObjectSearcher mos = new System.Management.ManagementObjectSearcher();
                 System.Management.ManagementScope scope = new System.Management.ManagementScope(@"root\MicrosoftBizTalkServer");
                 mos.Scope = scope;
                 System.Management.SelectQuery query = new System.Management.SelectQuery();
                 query.QueryString = @"SELECT * FROM MSBTS_Orchestration WHERE Name = '" + EscapeWql(orchName) + "'";
                 mos.Query = query;
-                System.Management.ManagementObjectCollection orchInstanceData = mos.Get();
+                using System.Management.ManagementObjectCollection orchInstanceData = mos.Get();
                 foreach (System.Management.ManagementObject mgmtObj in orchInstanceData)
                 {
-                    System.Management.ManagementBaseObject inParams = mgmtObj.GetMethodParameters("QueryInstanceInfo");
-                    System.Management.ManagementBaseObject outParams = mgmtObj.InvokeMethod("QueryInstanceInfo", inParams, null);
+                    using System.Management.ManagementBaseObject inParams = mgmtObj.GetMethodParameters("QueryInstanceInfo");
+                    using System.Management.ManagementBaseObject outParams = mgmtObj.InvokeMethod("QueryInstanceInfo", inParams, null);
 
                     int numberOfRunningActiveInstances = Convert.ToInt32(outParams["NumberOfRunningActiveInstances"]);
                     int numberOfRunningDehydratedInstances = Convert.ToInt32(outParams["NumberOfRunningDehydratedInstances"]);
@@ -133,6 +138,7 @@ namespace BizTalk.Samples.WMIHelper
                     {
                         result = numberOfRunningActiveInstances;
                     }
+                    mgmtObj.Dispose();
                 }
             }
             catch (Exception)
@@ -155,19 +161,20 @@ namespace BizTalk.Samples.WMIHelper
             try
             {
                 // Count the suspended orchestrations
-                System.Management.ManagementObjectSearcher mos = new System.Management.ManagementObjectSearcher();
+                using System.Management.ManagementObjectSearcher mos = new System.Management.ManagementObjectSearcher();
                 System.Management.ManagementScope scope = new System.Management.ManagementScope(@"root\MicrosoftBizTalkServer");
                 mos.Scope = scope;
                 System.Management.SelectQuery query = new System.Management.SelectQuery();
                 query.QueryString = @"SELECT * FROM MSBTS_Orchestration WHERE Name = '" + EscapeWql(orchName) + "'";
                 mos.Query = query;
-                System.Management.ManagementObjectCollection orchInstanceData = mos.Get();
+                using System.Management.ManagementObjectCollection orchInstanceData = mos.Get();
                 foreach (System.Management.ManagementObject mgmtObj in orchInstanceData)
                 {
-                    System.Management.ManagementBaseObject inParams = mgmtObj.GetMethodParameters("QueryInstanceInfo");
-                    System.Management.ManagementBaseObject outParams = mgmtObj.InvokeMethod("QueryInstanceInfo", inParams, null);
+                    using System.Management.ManagementBaseObject inParams = mgmtObj.GetMethodParameters("QueryInstanceInfo");
+                    using System.Management.ManagementBaseObject outParams = mgmtObj.InvokeMethod("QueryInstanceInfo", inParams, null);
 
                     result = Convert.ToInt32(outParams["NumberOfSuspendedInstances"]);
+                    mgmtObj.Dispose();
                 }
             }
             catch (Exception)

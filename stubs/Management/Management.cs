@@ -28,7 +28,7 @@ namespace System.Management
         public string QueryString { get; set; }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : ComponentModel.Component
     {
         public ManagementScope Scope { get; set; }
 
@@ -50,16 +50,23 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         readonly List<ManagementObject> _objects;
 
         internal ManagementObjectCollection(List<ManagementObject> objects) => _objects = objects;
 
+        public int Count => _objects.Count;
+
         public IEnumerator GetEnumerator() => _objects.GetEnumerator();
+
+        /// <summary>Holds nothing to release: the counts were read from the status file in Get.</summary>
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementBaseObject
+    public class ManagementBaseObject : ComponentModel.Component
     {
         internal readonly Dictionary<string, object> Properties = new Dictionary<string, object>();
 
