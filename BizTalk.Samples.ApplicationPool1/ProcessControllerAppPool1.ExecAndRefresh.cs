@@ -15,8 +15,8 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
         // copied.
         Microsoft.XLANGs.Core.Segment __segment = _segments[6];
         Microsoft.XLANGs.Core.Context __btsContext = ((Microsoft.XLANGs.Core.Context)(_stateMgrs[4]));
-        ____scope1_4 __scope = ((____scope1_4)(_stateMgrs[4]));
-        __ProcessControllerAppPool1_1 __state = ((__ProcessControllerAppPool1_1)(_stateMgrs[1]));
+        ____scope1_4 ___scope1_4 = ((____scope1_4)(_stateMgrs[4]));
+        __ProcessControllerAppPool1_1 ___ProcessControllerAppPool1_1 = ((__ProcessControllerAppPool1_1)(_stateMgrs[1]));
         switch (__segment.Progress)
         {
             case 0:
@@ -37,7 +37,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
             case 2:
                 // Each lock step stops with condition 4 if the lock cannot be taken. The same step
                 // retries on resume, because progress only moves forward after the lock is held.
-                if (!__scope.LockRead(3, _segments[6]))
+                if (!___scope1_4.LockRead(3, _segments[6]))
                     return ((Microsoft.XLANGs.Core.StopConditions)(4));
 
                 if (!this.PostProgressInc(__segment, __btsContext, 3))
@@ -45,7 +45,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
 
                 goto case 3;
             case 3:
-                if (!__scope.LockRead(4, _segments[6]))
+                if (!___scope1_4.LockRead(4, _segments[6]))
                     return ((Microsoft.XLANGs.Core.StopConditions)(4));
 
                 if (!this.PostProgressInc(__segment, __btsContext, 4))
@@ -53,7 +53,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
 
                 goto case 4;
             case 4:
-                if (!__scope.LockRead(6, _segments[6]))
+                if (!___scope1_4.LockRead(6, _segments[6]))
                     return ((Microsoft.XLANGs.Core.StopConditions)(4));
 
                 if (!this.PostProgressInc(__segment, __btsContext, 5))
@@ -61,7 +61,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
 
                 goto case 5;
             case 5:
-                if (!__scope.LockRead(7, _segments[6]))
+                if (!___scope1_4.LockRead(7, _segments[6]))
                     return ((Microsoft.XLANGs.Core.StopConditions)(4));
 
                 if (!this.PostProgressInc(__segment, __btsContext, 6))
@@ -69,7 +69,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
 
                 goto case 6;
             case 6:
-                if (!__scope.LockRead(8, _segments[6]))
+                if (!___scope1_4.LockRead(8, _segments[6]))
                     return ((Microsoft.XLANGs.Core.StopConditions)(4));
 
                 if (!this.PostProgressInc(__segment, __btsContext, 7))
@@ -77,7 +77,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
 
                 goto case 7;
             case 7:
-                if (!__scope.LockWrite(10, _segments[6]))
+                if (!___scope1_4.LockWrite(10, _segments[6]))
                     return ((Microsoft.XLANGs.Core.StopConditions)(4));
 
                 if (!this.PostProgressInc(__segment, __btsContext, 8))
@@ -85,7 +85,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
 
                 goto case 8;
             case 8:
-                if (!__scope.LockWrite(11, _segments[6]))
+                if (!___scope1_4.LockWrite(11, _segments[6]))
                     return ((Microsoft.XLANGs.Core.StopConditions)(4));
 
                 if (!this.PostProgressInc(__segment, __btsContext, 9))
@@ -93,7 +93,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
 
                 goto case 9;
             case 9:
-                if (!__scope.LockWrite(12, _segments[6]))
+                if (!___scope1_4.LockWrite(12, _segments[6]))
                     return ((Microsoft.XLANGs.Core.StopConditions)(4));
 
                 if (!this.PostProgressInc(__segment, __btsContext, 10))
@@ -101,7 +101,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
 
                 goto case 10;
             case 10:
-                if (!__scope.LockWrite(13, _segments[6]))
+                if (!___scope1_4.LockWrite(13, _segments[6]))
                     return ((Microsoft.XLANGs.Core.StopConditions)(4));
 
                 if (!this.PostProgressInc(__segment, __btsContext, 11))
@@ -109,7 +109,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
 
                 goto case 11;
             case 11:
-                if (!__scope.LockWrite(14, _segments[6]))
+                if (!___scope1_4.LockWrite(14, _segments[6]))
                     return ((Microsoft.XLANGs.Core.StopConditions)(4));
 
                 if (!this.PostProgressInc(__segment, __btsContext, 12))
@@ -119,7 +119,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
             case 12:
                 // A later change to a working value does not alter its master, so the master keeps
                 // the value copied into each working field.
-                __state.__intRunningInstances = __state.__intRunningInstancesMaster;
+                ___ProcessControllerAppPool1_1.__intRunningInstances = ___ProcessControllerAppPool1_1.__intRunningInstancesMaster;
                 if (!this.PostProgressInc(__segment, __btsContext, 13))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
@@ -134,25 +134,25 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
 
                 goto case 14;
             case 14:
-                __state.__intStopSuspendedLimit = __state.__intStopSuspendedLimitMaster;
+                ___ProcessControllerAppPool1_1.__intStopSuspendedLimit = ___ProcessControllerAppPool1_1.__intStopSuspendedLimitMaster;
                 if (!this.PostProgressInc(__segment, __btsContext, 15))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
                 goto case 15;
             case 15:
-                __state.__intHoldTimeSec = __state.__intHoldTimeSecMaster;
+                ___ProcessControllerAppPool1_1.__intHoldTimeSec = ___ProcessControllerAppPool1_1.__intHoldTimeSecMaster;
                 if (!this.PostProgressInc(__segment, __btsContext, 16))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
                 goto case 16;
             case 16:
-                __state.__boolStopOnSuspends = __state.__boolStopOnSuspendsMaster;
+                ___ProcessControllerAppPool1_1.__boolStopOnSuspends = ___ProcessControllerAppPool1_1.__boolStopOnSuspendsMaster;
                 if (!this.PostProgressInc(__segment, __btsContext, 17))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
                 goto case 17;
             case 17:
-                __state.__boolIncludeDehydrated = __state.__boolIncludeDehydratedMaster;
+                ___ProcessControllerAppPool1_1.__boolIncludeDehydrated = ___ProcessControllerAppPool1_1.__boolIncludeDehydratedMaster;
                 if (!this.PostProgressInc(__segment, __btsContext, 18))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
@@ -160,7 +160,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
             case 18:
                 // The scope commits only after all five copies are done. A stop before this point
                 // leaves the scope uncommitted.
-                if (!__scope.CleanupAndPrepareToCommit(__segment))
+                if (!___scope1_4.CleanupAndPrepareToCommit(__segment))
                     return ((Microsoft.XLANGs.Core.StopConditions)(4));
 
                 if (!this.PostProgressInc(__segment, __btsContext, 19))
@@ -171,7 +171,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
                 if (!this.PreProgressInc(__segment, __btsContext, 20))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
-                __scope.OnCommit();
+                ___scope1_4.OnCommit();
                 goto case 20;
             case 20:
                 __segment.SegmentDone();
@@ -187,9 +187,9 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
     {
         Microsoft.XLANGs.Core.Segment __segment = _segments[7];
         Microsoft.XLANGs.Core.Context __btsContext = ((Microsoft.XLANGs.Core.Context)(_stateMgrs[1]));
-        ____scope3_7 __scope3 = ((____scope3_7)(_stateMgrs[7]));
-        __Transaction_3_5 __scope = ((__Transaction_3_5)(_stateMgrs[5]));
-        __ProcessControllerAppPool1_1 __state = ((__ProcessControllerAppPool1_1)(_stateMgrs[1]));
+        ____scope3_7 ___scope3_7 = ((____scope3_7)(_stateMgrs[7]));
+        __Transaction_3_5 ___Transaction_3_5 = ((__Transaction_3_5)(_stateMgrs[5]));
+        __ProcessControllerAppPool1_1 ___ProcessControllerAppPool1_1 = ((__ProcessControllerAppPool1_1)(_stateMgrs[1]));
         switch (__segment.Progress)
         {
             case 0:
@@ -236,8 +236,8 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
 
                 goto case 4;
             case 4:
-                __scope = new __Transaction_3_5(this);
-                _stateMgrs[5] = __scope;
+                ___Transaction_3_5 = new __Transaction_3_5(this);
+                _stateMgrs[5] = ___Transaction_3_5;
                 if (!this.PostProgressInc(__segment, __btsContext, 5))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
@@ -245,7 +245,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
             case 5:
                 // Starting the child context hands control to segment 8. This segment returns and
                 // resumes at step 6 when segment 8 calls PredecessorDone on segment 7.
-                __state.StartContext(__segment, ((Microsoft.XLANGs.Core.Context)(__scope)));
+                ___ProcessControllerAppPool1_1.StartContext(__segment, ((Microsoft.XLANGs.Core.Context)(___Transaction_3_5)));
                 if (!this.PostProgressInc(__segment, __btsContext, 6))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
@@ -258,14 +258,14 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
                 // Finally runs before the scope's message reference is dropped. After that, the
                 // next pass's scope gets the current start message again, copied in from the
                 // state.
-                __scope.Finally();
-                if (((__Transaction_3_5)(__scope)) != null)
-                    if (((__Transaction_3_5)(__scope)).__msgStartAppPoolWorking != null)
+                ___Transaction_3_5.Finally();
+                if (((__Transaction_3_5)(___Transaction_3_5)) != null)
+                    if (((__Transaction_3_5)(___Transaction_3_5)).__msgStartAppPoolWorking != null)
                     {
                         // This releases the scope's own reference to the start message. The state
                         // still holds its reference.
-                        __scope.UnrefMessage(((Microsoft.XLANGs.Core.XMessage)(__scope.__msgStartAppPoolWorking)));
-                        __scope.__msgStartAppPoolWorking = null;
+                        ___Transaction_3_5.UnrefMessage(((Microsoft.XLANGs.Core.XMessage)(___Transaction_3_5.__msgStartAppPoolWorking)));
+                        ___Transaction_3_5.__msgStartAppPoolWorking = null;
                     }
 
                 if (this.IsDebugged)
@@ -282,8 +282,8 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
 
                 goto case 8;
             case 8:
-                __scope3 = new ____scope3_7(this);
-                _stateMgrs[7] = __scope3;
+                ___scope3_7 = new ____scope3_7(this);
+                _stateMgrs[7] = ___scope3_7;
                 if (!this.PostProgressInc(__segment, __btsContext, 9))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
@@ -291,7 +291,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
             case 9:
                 // Starting the child scope ends this run. Step 10 runs once the child scope
                 // reports done.
-                __state.StartContext(__segment, ((Microsoft.XLANGs.Core.Context)(__scope3)));
+                ___ProcessControllerAppPool1_1.StartContext(__segment, ((Microsoft.XLANGs.Core.Context)(___scope3_7)));
                 if (!this.PostProgressInc(__segment, __btsContext, 10))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
@@ -301,7 +301,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[69], ProcessControllerAppPool1.__eventData[4], _stateMgrs[1].TrackDataStream);
-                __scope3.Finally();
+                ___scope3_7.Finally();
                 if (this.IsDebugged)
                     return ((Microsoft.XLANGs.Core.StopConditions)(256));
 
@@ -319,7 +319,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
                 // The timeout is in whole minutes from the current UTC time. For example, a value
                 // of 5 gives a wake-up five minutes from now. A value of zero gives a deadline
                 // that is already due, so the loop runs again without delay.
-                __timeout2__ = __state.PostTimeout((System.DateTime.UtcNow.Add(new System.TimeSpan(0, __state.__intCacheRefreshMin, 0))));
+                __timeout2__ = ___ProcessControllerAppPool1_1.PostTimeout((System.DateTime.UtcNow.Add(new System.TimeSpan(0, ___ProcessControllerAppPool1_1.__intCacheRefreshMin, 0))));
                 if (!this.PostProgressInc(__segment, __btsContext, 13))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
@@ -329,7 +329,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
                 // may dehydrate. It resumes at this step when the timeout message arrives.
                 Microsoft.XLANGs.Core.Subscription __msgMatch_1 = (base.LookupSubscription(__timeout2__));
                 Microsoft.XLANGs.Core.Segment __segment_Inline_5 = __segment;
-                __ProcessControllerAppPool1_1 __state_Inline_5 = __state;
+                __ProcessControllerAppPool1_1 __state_Inline_5 = ___ProcessControllerAppPool1_1;
                 Microsoft.XLANGs.Core.Envelope __envelopeReceived_1=null;
                 if (!PortBase.GetMessageIdForSubscription(__msgMatch_1, __segment_Inline_5, ((Microsoft.XLANGs.Core.Context)(__state_Inline_5)), out __envelopeReceived_1, ((ProcessControllerAppPool1._locations[3]))))
                     return ((Microsoft.XLANGs.Core.StopConditions)(4));
@@ -393,13 +393,13 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
     {
         Microsoft.XLANGs.Core.Segment __segment = _segments[8];
         Microsoft.XLANGs.Core.Context __btsContext = ((Microsoft.XLANGs.Core.Context)(_stateMgrs[5]));
-        ____scope2_6 __scope2 = ((____scope2_6)(_stateMgrs[6]));
-        __Transaction_3_5 __scope = ((__Transaction_3_5)(_stateMgrs[5]));
-        __ProcessControllerAppPool1_1 __state = ((__ProcessControllerAppPool1_1)(_stateMgrs[1]));
+        ____scope2_6 ___scope2_6 = ((____scope2_6)(_stateMgrs[6]));
+        __Transaction_3_5 ___Transaction_3_5 = ((__Transaction_3_5)(_stateMgrs[5]));
+        __ProcessControllerAppPool1_1 ___ProcessControllerAppPool1_1 = ((__ProcessControllerAppPool1_1)(_stateMgrs[1]));
         switch (__segment.Progress)
         {
             case 0:
-                if (!__scope.LockWrite(0, _segments[8]))
+                if (!___Transaction_3_5.LockWrite(0, _segments[8]))
                     return ((Microsoft.XLANGs.Core.StopConditions)(4));
 
                 if (!this.PostProgressInc(__segment, __btsContext, 1))
@@ -409,9 +409,9 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
             case 1:
                 // The scope shares the state's message object and adds a reference of its own.
                 // Segment 7 removes that reference when the scope finishes.
-                __scope.__msgStartAppPoolWorking = __state.__msgStartAppPoolWorking;
-                if (__scope.__msgStartAppPoolWorking != null)
-                    __scope.RefMessage(__scope.__msgStartAppPoolWorking);
+                ___Transaction_3_5.__msgStartAppPoolWorking = ___ProcessControllerAppPool1_1.__msgStartAppPoolWorking;
+                if (___Transaction_3_5.__msgStartAppPoolWorking != null)
+                    ___Transaction_3_5.RefMessage(___Transaction_3_5.__msgStartAppPoolWorking);
 
                 __btsContext.PrologueCompleted = true;
                 if (!this.PostProgressInc(__segment, __btsContext, 2))
@@ -428,8 +428,8 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
 
                 goto case 3;
             case 3:
-                __scope2 = new ____scope2_6(this);
-                _stateMgrs[6] = __scope2;
+                ___scope2_6 = new ____scope2_6(this);
+                _stateMgrs[6] = ___scope2_6;
                 if (!this.PostProgressInc(__segment, __btsContext, 4))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
@@ -437,7 +437,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
             case 4:
                 // Control passes to the policy scope, which is segment 9. Step 5 resumes after
                 // segment 9 calls PredecessorDone on segment 8.
-                __scope.StartContext(__segment, ((Microsoft.XLANGs.Core.Context)(__scope2)));
+                ___Transaction_3_5.StartContext(__segment, ((Microsoft.XLANGs.Core.Context)(___scope2_6)));
                 if (!this.PostProgressInc(__segment, __btsContext, 5))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
@@ -447,14 +447,14 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[62], ProcessControllerAppPool1.__eventData[4], _stateMgrs[5].TrackDataStream);
-                __scope2.Finally();
+                ___scope2_6.Finally();
                 if (this.IsDebugged)
                     return ((Microsoft.XLANGs.Core.StopConditions)(256));
 
                 goto case 6;
             case 6:
                 // Commit is prepared only after the inner scope's Finally has run.
-                if (!__scope.CleanupAndPrepareToCommit(__segment))
+                if (!___Transaction_3_5.CleanupAndPrepareToCommit(__segment))
                     return ((Microsoft.XLANGs.Core.StopConditions)(4));
 
                 if (!this.PostProgressInc(__segment, __btsContext, 7))
@@ -465,7 +465,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 if (!this.PreProgressInc(__segment, __btsContext, 8))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
-                __scope.OnCommit();
+                ___Transaction_3_5.OnCommit();
                 goto case 8;
             case 8:
                 __segment.SegmentDone();
@@ -480,22 +480,22 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
     {
         Microsoft.XLANGs.Core.Segment __segment = _segments[9];
         Microsoft.XLANGs.Core.Context __btsContext = ((Microsoft.XLANGs.Core.Context)(_stateMgrs[6]));
-        ____scope2_6 __scope = ((____scope2_6)(_stateMgrs[6]));
-        __Transaction_3_5 __state = ((__Transaction_3_5)(_stateMgrs[5]));
+        ____scope2_6 ___scope2_6 = ((____scope2_6)(_stateMgrs[6]));
+        __Transaction_3_5 ___Transaction_3_5 = ((__Transaction_3_5)(_stateMgrs[5]));
         switch (__segment.Progress)
         {
             case 0:
-                __scope.__policy_6__=null;
-		        __scope.__policyParams_6__=null;
-                __scope.__policyParam_6_6__ = new Microsoft.XLANGs.RuntimeTypes.XmlDocumentSerializationProxy();
-                __scope.__policyParamAsTXD_6_6__=null;
+                ___scope2_6.__policy_6__=null;
+		        ___scope2_6.__policyParams_6__=null;
+                ___scope2_6.__policyParam_6_6__ = new Microsoft.XLANGs.RuntimeTypes.XmlDocumentSerializationProxy();
+                ___scope2_6.__policyParamAsTXD_6_6__=null;
                 __btsContext.PrologueCompleted = true;
                 if (!this.PostProgressInc(__segment, __btsContext, 1))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
                 goto case 1;
             case 1:
-                __scope.__policyParams_6__ = new System.Collections.ArrayList();
+                ___scope2_6.__policyParams_6__ = new System.Collections.ArrayList();
                 if (!this.PostProgressInc(__segment, __btsContext, 2))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
@@ -504,7 +504,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 // The policy works on the start message held by the enclosing transaction scope,
                 // which segment 8 copied in and referenced. If that message is null here, this
                 // line throws.
-                __scope.__policyParam_6_6__.UnderlyingXmlDocument = ((System.Xml.XmlDocument)(__state.__msgStartAppPoolWorking.part.TypedValue));
+                ___scope2_6.__policyParam_6_6__.UnderlyingXmlDocument = ((System.Xml.XmlDocument)(___Transaction_3_5.__msgStartAppPoolWorking.part.TypedValue));
                 if (!this.PostProgressInc(__segment, __btsContext, 3))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
@@ -513,18 +513,18 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 // The document type name must match the schema the ApplicationPool rules are
                 // written against. Rules bound to a different type name will not fire on this
                 // fact.
-                __scope.__policyParamAsTXD_6_6__ = new Microsoft.RuleEngine.TypedXmlDocument(@"BizTalk.Samples.Schema.schStartAppPool", ((System.Xml.XmlNode)(__scope.__policyParam_6_6__.UnderlyingXmlDocument)));
+                ___scope2_6.__policyParamAsTXD_6_6__ = new Microsoft.RuleEngine.TypedXmlDocument(@"BizTalk.Samples.Schema.schStartAppPool", ((System.Xml.XmlNode)(___scope2_6.__policyParam_6_6__.UnderlyingXmlDocument)));
                 // The proxy is released once the typed document wraps the same XmlDocument. From
                 // here on, only the typed document refers to it.
-                if (__scope != null)
-                    __scope.__policyParam_6_6__ = null;
+                if (___scope2_6 != null)
+                    ___scope2_6.__policyParam_6_6__ = null;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 4))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
                 goto case 4;
             case 4:
-                __scope.__policyParams_6__.Add(__scope.__policyParamAsTXD_6_6__);
+                ___scope2_6.__policyParams_6__.Add(___scope2_6.__policyParamAsTXD_6_6__);
                 if (!this.PostProgressInc(__segment, __btsContext, 5))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
@@ -533,7 +533,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
             case 5:
                 // The policy is looked up by name alone, so the rule engine uses whichever version
                 // of ApplicationPool is deployed.
-                __scope.__policy_6__ = new Microsoft.RuleEngine.Policy(@"ApplicationPool");
+                ___scope2_6.__policy_6__ = new Microsoft.RuleEngine.Policy(@"ApplicationPool");
                 if (!this.PostProgressInc(__segment, __btsContext, 6))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
@@ -541,7 +541,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
             case 6:
                 // Execute changes the typed document in place. Case 8 reads the changed document
                 // back, so this step must come first.
-                __scope.__policy_6__.Execute(__scope.__policyParams_6__.ToArray());
+                ___scope2_6.__policy_6__.Execute(___scope2_6.__policyParams_6__.ToArray());
                 if (!this.PostProgressInc(__segment, __btsContext, 7))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
@@ -559,20 +559,20 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
 				// A new message is built rather than the old one being edited, because messages
 				// cannot be changed once constructed. The old message is unreferenced only after
 				// the new one is loaded.
-				__messagetype_BizTalk_Samples_Schema_schStartAppPool __messageNew_4_6 = new __messagetype_BizTalk_Samples_Schema_schStartAppPool(@"msgStartAppPoolWorking", __state);
-                ((Microsoft.XLANGs.BaseTypes.XLANGPart)(__messageNew_4_6.part)).LoadFrom(__scope.__policyParamAsTXD_6_6__.Document);
-                if (__scope != null)
-                    __scope.__policyParamAsTXD_6_6__ = null;
+				__messagetype_BizTalk_Samples_Schema_schStartAppPool __messageNew_4_6 = new __messagetype_BizTalk_Samples_Schema_schStartAppPool(@"msgStartAppPoolWorking", ___Transaction_3_5);
+                ((Microsoft.XLANGs.BaseTypes.XLANGPart)(__messageNew_4_6.part)).LoadFrom(___scope2_6.__policyParamAsTXD_6_6__.Document);
+                if (___scope2_6 != null)
+                    ___scope2_6.__policyParamAsTXD_6_6__ = null;
 
                 // The old message's reference is dropped before the field is overwritten. If it
                 // were not, the previous message would stay referenced after the field points
                 // elsewhere.
-                if (__state.__msgStartAppPoolWorking != null)
-                    __state.UnrefMessage(((Microsoft.XLANGs.Core.XMessage)(__state.__msgStartAppPoolWorking)));
+                if (___Transaction_3_5.__msgStartAppPoolWorking != null)
+                    ___Transaction_3_5.UnrefMessage(((Microsoft.XLANGs.Core.XMessage)(___Transaction_3_5.__msgStartAppPoolWorking)));
 
-                __state.__msgStartAppPoolWorking = __messageNew_4_6;
-                __state.RefMessage(__state.__msgStartAppPoolWorking);
-                ((Microsoft.XLANGs.Core.XMessage)(__state.__msgStartAppPoolWorking)).ConstructionCompleteEvent();
+                ___Transaction_3_5.__msgStartAppPoolWorking = __messageNew_4_6;
+                ___Transaction_3_5.RefMessage(___Transaction_3_5.__msgStartAppPoolWorking);
+                ((Microsoft.XLANGs.Core.XMessage)(___Transaction_3_5.__msgStartAppPoolWorking)).ConstructionCompleteEvent();
                 if (!this.PostProgressInc(__segment, __btsContext, 9))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
@@ -582,7 +582,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
 				Microsoft.XLANGs.RuntimeTypes.EventData __firedEventData_4_6 = new Microsoft.XLANGs.RuntimeTypes.EventData(((Microsoft.XLANGs.RuntimeTypes.Operation)(1048578)));
-				__firedEventData_4_6.Messages.Add(__state.__msgStartAppPoolWorking);
+				__firedEventData_4_6.Messages.Add(___Transaction_3_5.__msgStartAppPoolWorking);
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[61], __firedEventData_4_6, _stateMgrs[6].TrackDataStream);
                 if (this.IsDebugged)
                     return ((Microsoft.XLANGs.Core.StopConditions)(256));
@@ -591,9 +591,9 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
             case 10:
                 // The policy is disposed right after use, so each pass of the outer loop creates
                 // and runs a fresh Policy instance.
-                __scope.__policy_6__.Dispose();
-                if (__scope != null)
-                    __scope.__policy_6__ = null;
+                ___scope2_6.__policy_6__.Dispose();
+                if (___scope2_6 != null)
+                    ___scope2_6.__policy_6__ = null;
 
 if (!this.PostProgressInc(__segment, __btsContext, 11))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
@@ -601,16 +601,16 @@ if (!this.PostProgressInc(__segment, __btsContext, 11))
                 goto case 11;
             case 11:
                 // Setting the field to null twice has the same effect as setting it once.
-                __scope.__policyParams_6__ = null;
-                if (__scope != null)
-                    __scope.__policyParams_6__ = null;
+                ___scope2_6.__policyParams_6__ = null;
+                if (___scope2_6 != null)
+                    ___scope2_6.__policyParams_6__ = null;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 12))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
                 goto case 12;
             case 12:
-                if (!__scope.CleanupAndPrepareToCommit(__segment))
+                if (!___scope2_6.CleanupAndPrepareToCommit(__segment))
                     return ((Microsoft.XLANGs.Core.StopConditions)(4));
 
                 if (!this.PostProgressInc(__segment, __btsContext, 13))
@@ -621,7 +621,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 11))
                 if (!this.PreProgressInc(__segment, __btsContext, 14))
                     return ((Microsoft.XLANGs.Core.StopConditions)(512));
 
-                __scope.OnCommit();
+                ___scope2_6.OnCommit();
                 goto case 14;
             case 14:
                 __segment.SegmentDone();

@@ -15,8 +15,8 @@ namespace BizTalk.Samples.ApplicationPool1 {
             Microsoft.XLANGs.Core.Envelope envelope = null;
             bool flag;
             Microsoft.XLANGs.Core.Segment currentSegment = base._segments[5];
-            Microsoft.XLANGs.Core.Context shapeMgr = ((Microsoft.XLANGs.Core.Context)(base._stateMgrs[1]));
-            ProcessControllerAppPool1.__ProcessControllerAppPool1_root_0 selfStateMgr = ((ProcessControllerAppPool1.__ProcessControllerAppPool1_root_0)(base._stateMgrs[0]));
+            Microsoft.XLANGs.Core.Context context = ((Microsoft.XLANGs.Core.Context)(base._stateMgrs[1]));
+            ProcessControllerAppPool1.__ProcessControllerAppPool1_root_0 root = ((ProcessControllerAppPool1.__ProcessControllerAppPool1_root_0)(base._stateMgrs[0]));
             ProcessControllerAppPool1.____scope1_4 scopeContext = ((ProcessControllerAppPool1.____scope1_4)(base._stateMgrs[4]));
             ProcessControllerAppPool1.__ProcessControllerAppPool1_1 __currentContext = ((ProcessControllerAppPool1.__ProcessControllerAppPool1_1)(base._stateMgrs[1]));
             Microsoft.XLANGs.RuntimeTypes.EventData receiveEventData;
@@ -31,7 +31,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // PreProgressInc records the next step before this step's work runs. If it
                         // returns false, the instance is pausing, and the step must not run now.
                         // It runs when the engine resumes the segment.
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 1) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 1) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[26], __eventData[13], base._stateMgrs[1].TrackDataStream);
@@ -49,19 +49,19 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // pausing.
                         flag = true;
                         if ((flag == false)) {
-                            if ((base.PostProgressInc(currentSegment, shapeMgr, 54) == false)) {
+                            if ((base.PostProgressInc(currentSegment, context, 54) == false)) {
                                 return Microsoft.XLANGs.Core.StopConditions.Paused;
                             }
                             step = 54;
                             break;
                         }
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 2) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 2) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 2;
                         break;
                     case 2:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 3) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 3) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[26], __eventData[14], base._stateMgrs[1].TrackDataStream);
@@ -71,7 +71,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         step = 3;
                         break;
                     case 3:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 4) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 4) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[27], __eventData[3], base._stateMgrs[1].TrackDataStream);
@@ -86,19 +86,19 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // by the previous iteration.
                         scopeContext = new ProcessControllerAppPool1.____scope1_4(this);
                         base._stateMgrs[4] = scopeContext;
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 5) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 5) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 5;
                         break;
                     case 5:
                         ((Microsoft.XLANGs.Core.Context)(__currentContext)).StartContext(currentSegment, ((Microsoft.XLANGs.Core.Context)(scopeContext)));
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 6) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 6) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         return Microsoft.XLANGs.Core.StopConditions.Blocked;
                     case 6:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 7) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 7) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[32], __eventData[4], base._stateMgrs[1].TrackDataStream);
@@ -109,7 +109,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         step = 7;
                         break;
                     case 7:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 8) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 8) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[33], __eventData[5], base._stateMgrs[1].TrackDataStream);
@@ -125,13 +125,13 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // for the hold time and then checks again. The result is stored on the
                         // context so the later decisions can read it after a resume.
                         __currentContext.__intWMIResults = __currentContext.__objWMI.GetRunningInfo(__currentContext.__strCallingOrchestrationName, __currentContext.__intRunningInstances, __currentContext.__intStopSuspendedLimit, __currentContext.__boolIncludeDehydrated, __currentContext.__boolStopOnSuspends);
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 9) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 9) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 9;
                         break;
                     case 9:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 10) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 10) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[34], __eventData[6], base._stateMgrs[1].TrackDataStream);
@@ -141,7 +141,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         step = 10;
                         break;
                     case 10:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 11) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 11) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[35], __eventData[10], base._stateMgrs[1].TrackDataStream);
@@ -155,19 +155,19 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // through to the next test at step 20.
                         flag = (__currentContext.__intWMIResults == 1);
                         if ((flag == false)) {
-                            if ((base.PostProgressInc(currentSegment, shapeMgr, 20) == false)) {
+                            if ((base.PostProgressInc(currentSegment, context, 20) == false)) {
                                 return Microsoft.XLANGs.Core.StopConditions.Paused;
                             }
                             step = 20;
                             break;
                         }
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 12) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 12) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 12;
                         break;
                     case 12:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 13) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 13) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[36], __eventData[1], base._stateMgrs[1].TrackDataStream);
@@ -180,7 +180,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // If no invoice is available yet, the method returns Blocked without
                         // advancing progress. Step 13 then runs again when a message matching the
                         // subscription arrives.
-                        if ((this.Port_Direct.GetMessageId(selfStateMgr.__subWrapper1.getSubscription(this), currentSegment, ((Microsoft.XLANGs.Core.Context)(__currentContext)), out envelope, _locations[0]) == false)) {
+                        if ((this.Port_Direct.GetMessageId(root.__subWrapper1.getSubscription(this), currentSegment, ((Microsoft.XLANGs.Core.Context)(__currentContext)), out envelope, _locations[0]) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Blocked;
                         }
                         // Any earlier invoice still held by the context is released before it is
@@ -194,13 +194,13 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // calls in this step and in step 18 balance this reference.
                         __currentContext.RefMessage(((Microsoft.XLANGs.Core.XMessage)(__currentContext.__msgInvoice)));
                         this.Port_Direct.ReceiveMessage(1, envelope, ((Microsoft.XLANGs.BaseTypes.XLANGMessage)(__currentContext.__msgInvoice)), null, ((Microsoft.XLANGs.Core.Context)(base._stateMgrs[1])), currentSegment);
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 14) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 14) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 14;
                         break;
                     case 14:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 15) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 15) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         receiveEventData = new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.End | Microsoft.XLANGs.RuntimeTypes.Operation.Receive);
@@ -213,7 +213,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         step = 15;
                         break;
                     case 15:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 16) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 16) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[38], __eventData[15], base._stateMgrs[1].TrackDataStream);
@@ -229,13 +229,13 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         if ((((Microsoft.XLANGs.Core.Context)(__currentContext)).PrepareToPendingCommit(currentSegment) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Blocked;
                         }
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 17) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 17) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 17;
                         break;
                     case 17:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 18) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 18) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         // The invoice is handed to SubmitInvoice. This step does not record
@@ -256,7 +256,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                             __currentContext.UnrefMessage(((Microsoft.XLANGs.Core.XMessage)(__currentContext.__msgInvoice)));
                             __currentContext.__msgInvoice = null;
                         }
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 19) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 19) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 19;
@@ -264,13 +264,13 @@ namespace BizTalk.Samples.ApplicationPool1 {
                     case 19:
                         // After a successful hand-off, execution skips the closing steps of the
                         // nested decisions and jumps to step 51, the end of the outer decision.
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 51) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 51) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 51;
                         break;
                     case 20:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 21) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 21) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[40], __eventData[10], base._stateMgrs[1].TrackDataStream);
@@ -284,19 +284,19 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // for the calling orchestration was reached.
                         flag = (__currentContext.__intWMIResults == -1);
                         if ((flag == false)) {
-                            if ((base.PostProgressInc(currentSegment, shapeMgr, 26) == false)) {
+                            if ((base.PostProgressInc(currentSegment, context, 26) == false)) {
                                 return Microsoft.XLANGs.Core.StopConditions.Paused;
                             }
                             step = 26;
                             break;
                         }
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 22) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 22) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 22;
                         break;
                     case 22:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 23) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 23) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[41], __eventData[17], base._stateMgrs[1].TrackDataStream);
@@ -314,12 +314,12 @@ namespace BizTalk.Samples.ApplicationPool1 {
                                         + " has indicated the limit on suspended Orchestration Instances for ") 
                                         + __currentContext.__strCallingOrchestrationName) 
                                         + " has been reached.")));
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 24) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 24) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         return Microsoft.XLANGs.Core.StopConditions.Blocked;
                     case 24:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 25) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 25) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[42], __eventData[18], base._stateMgrs[1].TrackDataStream);
@@ -331,13 +331,13 @@ namespace BizTalk.Samples.ApplicationPool1 {
                     case 25:
                         // After a suspension for the limit, execution joins the closing steps at
                         // 50, skipping the close of the error branch's decision.
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 50) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 50) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 50;
                         break;
                     case 26:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 27) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 27) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[40], __eventData[10], base._stateMgrs[1].TrackDataStream);
@@ -351,19 +351,19 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // above goes to the plain wait at step 44.
                         flag = (__currentContext.__intWMIResults == -2);
                         if ((flag == false)) {
-                            if ((base.PostProgressInc(currentSegment, shapeMgr, 44) == false)) {
+                            if ((base.PostProgressInc(currentSegment, context, 44) == false)) {
                                 return Microsoft.XLANGs.Core.StopConditions.Paused;
                             }
                             step = 44;
                             break;
                         }
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 28) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 28) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 28;
                         break;
                     case 28:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 29) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 29) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[43], __eventData[5], base._stateMgrs[1].TrackDataStream);
@@ -376,13 +376,13 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // The count is kept on the context, so it survives dehydration between
                         // passes. This step does not reset it.
                         __currentContext.__intExceptionCount = (__currentContext.__intExceptionCount + 1);
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 30) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 30) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 30;
                         break;
                     case 30:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 31) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 31) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[44], __eventData[6], base._stateMgrs[1].TrackDataStream);
@@ -392,7 +392,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         step = 31;
                         break;
                     case 31:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 32) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 32) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[45], __eventData[10], base._stateMgrs[1].TrackDataStream);
@@ -407,19 +407,19 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // and the instance suspends itself.
                         flag = (__currentContext.__intExceptionCount > 5);
                         if ((flag == false)) {
-                            if ((base.PostProgressInc(currentSegment, shapeMgr, 37) == false)) {
+                            if ((base.PostProgressInc(currentSegment, context, 37) == false)) {
                                 return Microsoft.XLANGs.Core.StopConditions.Paused;
                             }
                             step = 37;
                             break;
                         }
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 33) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 33) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 33;
                         break;
                     case 33:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 34) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 34) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[46], __eventData[17], base._stateMgrs[1].TrackDataStream);
@@ -433,12 +433,12 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // continues at step 35 and then returns to the loop with the count still
                         // above 5. Any further -2 result therefore suspends again right away.
                         this.RequestSuspend(currentSegment, ((Microsoft.XLANGs.Core.Context)(__currentContext)), "Exception");
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 35) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 35) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         return Microsoft.XLANGs.Core.StopConditions.Blocked;
                     case 35:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 36) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 36) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[47], __eventData[18], base._stateMgrs[1].TrackDataStream);
@@ -450,13 +450,13 @@ namespace BizTalk.Samples.ApplicationPool1 {
                     case 36:
                         // After an error suspension, execution skips the wait and goes to step 42
                         // to close the decision.
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 42) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 42) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 42;
                         break;
                     case 37:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 38) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 38) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[48], __eventData[19], base._stateMgrs[1].TrackDataStream);
@@ -471,7 +471,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // hold of 0 posts one that is due at once. The timeout handle is kept in a
                         // field so that steps 39 and 40 can find its subscription after a resume.
                         this.__timeout0__ = __currentContext.PostTimeout((System.DateTime.UtcNow + new System.TimeSpan(0, 0, 0, __currentContext.__intHoldTimeSec)));
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 39) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 39) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 39;
@@ -482,7 +482,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         if ((Microsoft.XLANGs.Core.PortBase.GetMessageIdForSubscription(this.LookupSubscription(this.__timeout0__), currentSegment, ((Microsoft.XLANGs.Core.Context)(__currentContext)), out envelope, _locations[1]) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Blocked;
                         }
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 40) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 40) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 40;
@@ -491,13 +491,13 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // The timeout subscription is removed once it has fired, so that it does
                         // not remain registered across loop passes.
                         this.DeleteTimeout(this.LookupSubscription(this.__timeout0__));
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 41) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 41) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 41;
                         break;
                     case 41:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 42) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 42) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[49], __eventData[20], base._stateMgrs[1].TrackDataStream);
@@ -507,7 +507,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         step = 42;
                         break;
                     case 42:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 43) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 43) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[50], __eventData[11], base._stateMgrs[1].TrackDataStream);
@@ -517,13 +517,13 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         step = 43;
                         break;
                     case 43:
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 49) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 49) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 49;
                         break;
                     case 44:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 45) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 45) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[51], __eventData[19], base._stateMgrs[1].TrackDataStream);
@@ -537,7 +537,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // timeout field. The error path and the default path therefore each keep
                         // their own subscription.
                         this.__timeout1__ = __currentContext.PostTimeout((System.DateTime.UtcNow + new System.TimeSpan(0, 0, 0, __currentContext.__intHoldTimeSec)));
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 46) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 46) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 46;
@@ -548,7 +548,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         if ((Microsoft.XLANGs.Core.PortBase.GetMessageIdForSubscription(this.LookupSubscription(this.__timeout1__), currentSegment, ((Microsoft.XLANGs.Core.Context)(__currentContext)), out envelope, _locations[2]) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Blocked;
                         }
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 47) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 47) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 47;
@@ -556,13 +556,13 @@ namespace BizTalk.Samples.ApplicationPool1 {
                     case 47:
                         // The second timeout subscription is removed after it fires.
                         this.DeleteTimeout(this.LookupSubscription(this.__timeout1__));
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 48) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 48) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 48;
                         break;
                     case 48:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 49) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 49) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[52], __eventData[20], base._stateMgrs[1].TrackDataStream);
@@ -575,7 +575,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                     // enters at the level where its own decision ends, so each closing tracking
                     // event fires once per pass.
                     case 49:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 50) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 50) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[53], __eventData[11], base._stateMgrs[1].TrackDataStream);
@@ -585,7 +585,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         step = 50;
                         break;
                     case 50:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 51) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 51) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[53], __eventData[11], base._stateMgrs[1].TrackDataStream);
@@ -595,7 +595,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         step = 51;
                         break;
                     case 51:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 52) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 52) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[54], __eventData[11], base._stateMgrs[1].TrackDataStream);
@@ -605,7 +605,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         step = 52;
                         break;
                     case 52:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 53) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 53) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[55], __eventData[21], base._stateMgrs[1].TrackDataStream);
@@ -618,13 +618,13 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // Returning to step 1 starts the next pass. Progress is recorded first, so
                         // a resume after a pause starts with a fresh loop check and does not
                         // repeat the closing steps.
-                        if ((base.PostProgressInc(currentSegment, shapeMgr, 1) == false)) {
+                        if ((base.PostProgressInc(currentSegment, context, 1) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         step = 1;
                         break;
                     case 54:
-                        if ((base.PreProgressInc(currentSegment, shapeMgr, 55) == false)) {
+                        if ((base.PreProgressInc(currentSegment, context, 55) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[55], __eventData[22], base._stateMgrs[1].TrackDataStream);

@@ -626,15 +626,15 @@ namespace BizTalk.Samples.ApplicationPool1
         public Microsoft.XLANGs.Core.StopConditions segment10(Microsoft.XLANGs.Core.StopConditions stopOn)
         {
             Segment segment = this._segments[10];
-            // dcContext and dcContext_child are the same object, state manager 7, which is
+            // context and ___scope3_7 are the same object, state manager 7, which is
             // ____scope3_7. Its Index of 7 is what makes this cast hold. The values read below are
-            // stored on context, the long-running scope at index 1, and not on this scope. That
-            // way they are still there after scope3 commits.
-            Context dcContext = ((Context)(this._stateMgrs[7]));
+            // stored on __ProcessControllerAppPool1__1_context, the long-running scope at index 1,
+            // and not on this scope. That way they are still there after scope3 commits.
+            Context context = ((Context)(this._stateMgrs[7]));
             // The fields written in cases 9 through 15 belong to this context. They have to be
             // declared on __ProcessControllerAppPool1_1 for these assignments to compile.
-            __ProcessControllerAppPool1_1 context = ((__ProcessControllerAppPool1_1)(this._stateMgrs[1]));
-            ____scope3_7 dcContext_child = ((____scope3_7)(this._stateMgrs[7]));
+            __ProcessControllerAppPool1_1 __ProcessControllerAppPool1__1_context = ((__ProcessControllerAppPool1_1)(this._stateMgrs[1]));
+            ____scope3_7 ___scope3_7 = ((____scope3_7)(this._stateMgrs[7]));
             do
             {
                 switch (segment.Progress)
@@ -642,8 +642,8 @@ namespace BizTalk.Samples.ApplicationPool1
                     case 0:
                         // The prologue is marked done before the first progress record, so a
                         // restart never runs it again.
-                        dcContext.PrologueCompleted = true;
-                        if (!base.PostProgressInc(segment, dcContext, 1))
+                        context.PrologueCompleted = true;
+                        if (!base.PostProgressInc(segment, context, 1))
                         {
                             return StopConditions.Paused;
                         }
@@ -652,7 +652,7 @@ namespace BizTalk.Samples.ApplicationPool1
                     case 1:
                         // PreProgressInc records progress before the tracking event fires. If the
                         // instance resumes after this point, the event is not fired a second time.
-                        if (!base.PreProgressInc(segment, dcContext, 2))
+                        if (!base.PreProgressInc(segment, context, 2))
                         {
                             return StopConditions.Paused;
                         }
@@ -670,12 +670,12 @@ namespace BizTalk.Samples.ApplicationPool1
                         // The read lock is taken first and the write locks after it, in rising ids
                         // from 0 through 8. If it returns false the method returns Blocked and
                         // retries this case later, so taking a lock can be safely repeated.
-                        if (!((Context)(dcContext_child)).LockRead(0L, this._segments[10]))
+                        if (!((Context)(___scope3_7)).LockRead(0L, this._segments[10]))
                         {
                             return StopConditions.Blocked;
                         }
                         
-                        if (!base.PostProgressInc(segment, dcContext, 3))
+                        if (!base.PostProgressInc(segment, context, 3))
                         {
                             return StopConditions.Paused;
                         }
@@ -686,72 +686,72 @@ namespace BizTalk.Samples.ApplicationPool1
                         // assigned in cases 9 through 15. Add or remove a lock here whenever an
                         // assignment is added or removed, and keep each id unique within this
                         // segment.
-                        if (!((Context)(dcContext_child)).LockWrite(3L, this._segments[10]))
+                        if (!((Context)(___scope3_7)).LockWrite(3L, this._segments[10]))
                         {
                             return StopConditions.Blocked;
                         }
                         
-                        if (!base.PostProgressInc(segment, dcContext, 4))
+                        if (!base.PostProgressInc(segment, context, 4))
                         {
                             return StopConditions.Paused;
                         }
                         
                         goto case 4;
                     case 4:
-                        if (!((Context)(dcContext_child)).LockWrite(4L, this._segments[10]))
+                        if (!((Context)(___scope3_7)).LockWrite(4L, this._segments[10]))
                         {
                             return StopConditions.Blocked;
                         }
                         
-                        if (!base.PostProgressInc(segment, dcContext, 5))
+                        if (!base.PostProgressInc(segment, context, 5))
                         {
                             return StopConditions.Paused;
                         }
                         
                         goto case 5;
                     case 5:
-                        if (!((Context)(dcContext_child)).LockWrite(5L, this._segments[10]))
+                        if (!((Context)(___scope3_7)).LockWrite(5L, this._segments[10]))
                         {
                             return StopConditions.Blocked;
                         }
                         
-                        if (!base.PostProgressInc(segment, dcContext, 6))
+                        if (!base.PostProgressInc(segment, context, 6))
                         {
                             return StopConditions.Paused;
                         }
                         
                         goto case 6;
                     case 6:
-                        if (!((Context)(dcContext_child)).LockWrite(6L, this._segments[10]))
+                        if (!((Context)(___scope3_7)).LockWrite(6L, this._segments[10]))
                         {
                             return StopConditions.Blocked;
                         }
                         
-                        if (!base.PostProgressInc(segment, dcContext, 7))
+                        if (!base.PostProgressInc(segment, context, 7))
                         {
                             return StopConditions.Paused;
                         }
                         
                         goto case 7;
                     case 7:
-                        if (!((Context)(dcContext_child)).LockWrite(7L, this._segments[10]))
+                        if (!((Context)(___scope3_7)).LockWrite(7L, this._segments[10]))
                         {
                             return StopConditions.Blocked;
                         }
                         
-                        if (!base.PostProgressInc(segment, dcContext, 8))
+                        if (!base.PostProgressInc(segment, context, 8))
                         {
                             return StopConditions.Paused;
                         }
                         
                         goto case 8;
                     case 8:
-                        if (!((Context)(dcContext_child)).LockWrite(8L, this._segments[10]))
+                        if (!((Context)(___scope3_7)).LockWrite(8L, this._segments[10]))
                         {
                             return StopConditions.Blocked;
                         }
                         
-                        if (!base.PostProgressInc(segment, dcContext, 9))
+                        if (!base.PostProgressInc(segment, context, 9))
                         {
                             return StopConditions.Paused;
                         }
@@ -762,8 +762,8 @@ namespace BizTalk.Samples.ApplicationPool1
                         // null, unboxing throws NullReferenceException, and if it is another type
                         // it throws InvalidCastException. Either way the scope fails before any
                         // later field is read.
-                        context.__intRunningInstancesMaster = ((int)(((Microsoft.XLANGs.Core.Part)(context.__msgStartAppPoolWorking.part)).GetDistinguishedField("RunningInstances")));
-                        if (!base.PostProgressInc(segment, dcContext, 10))
+                        __ProcessControllerAppPool1__1_context.__intRunningInstancesMaster = ((int)(((Microsoft.XLANGs.Core.Part)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part)).GetDistinguishedField("RunningInstances")));
+                        if (!base.PostProgressInc(segment, context, 10))
                         {
                             return StopConditions.Paused;
                         }
@@ -772,7 +772,7 @@ namespace BizTalk.Samples.ApplicationPool1
                     case 10:
                         // This tracking event sits between the first and second reads. If you
                         // reorder the reads, the tracked point moves with them.
-                        if (!base.PreProgressInc(segment, dcContext, 11))
+                        if (!base.PreProgressInc(segment, context, 11))
                         {
                             return StopConditions.Paused;
                         }
@@ -788,8 +788,8 @@ namespace BizTalk.Samples.ApplicationPool1
                         // This is the limit on suspended instances that makes the pool stop. It is
                         // copied as the master value, separate from intStopSuspendedLimit, so the
                         // working value can change without losing the configured one.
-                        context.__intStopSuspendedLimitMaster = ((int)(((Microsoft.XLANGs.Core.Part)(context.__msgStartAppPoolWorking.part)).GetDistinguishedField("StopSuspendedLimit")));
-                        if (!base.PostProgressInc(segment, dcContext, 12))
+                        __ProcessControllerAppPool1__1_context.__intStopSuspendedLimitMaster = ((int)(((Microsoft.XLANGs.Core.Part)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part)).GetDistinguishedField("StopSuspendedLimit")));
+                        if (!base.PostProgressInc(segment, context, 12))
                         {
                             return StopConditions.Paused;
                         }
@@ -798,8 +798,8 @@ namespace BizTalk.Samples.ApplicationPool1
                     case 12:
                         // The WMIIntervalSec field goes into the hold time variable. The unit
                         // stays seconds, so 30 in the message means a 30 second interval.
-                        context.__intHoldTimeSecMaster = ((int)(((Microsoft.XLANGs.Core.Part)(context.__msgStartAppPoolWorking.part)).GetDistinguishedField("WMIIntervalSec")));
-                        if (!base.PostProgressInc(segment, dcContext, 13))
+                        __ProcessControllerAppPool1__1_context.__intHoldTimeSecMaster = ((int)(((Microsoft.XLANGs.Core.Part)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part)).GetDistinguishedField("WMIIntervalSec")));
+                        if (!base.PostProgressInc(segment, context, 13))
                         {
                             return StopConditions.Paused;
                         }
@@ -808,16 +808,16 @@ namespace BizTalk.Samples.ApplicationPool1
                     case 13:
                         // The flags are unboxed to bool the same way as the ints. A null field
                         // throws NullReferenceException instead of defaulting to false.
-                        context.__boolStopOnSuspendsMaster = ((bool)(((Microsoft.XLANGs.Core.Part)(context.__msgStartAppPoolWorking.part)).GetDistinguishedField("StopOnSuspends")));
-                        if (!base.PostProgressInc(segment, dcContext, 14))
+                        __ProcessControllerAppPool1__1_context.__boolStopOnSuspendsMaster = ((bool)(((Microsoft.XLANGs.Core.Part)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part)).GetDistinguishedField("StopOnSuspends")));
+                        if (!base.PostProgressInc(segment, context, 14))
                         {
                             return StopConditions.Paused;
                         }
                         
                         goto case 14;
                     case 14:
-                        context.__boolIncludeDehydratedMaster = ((bool)(((Microsoft.XLANGs.Core.Part)(context.__msgStartAppPoolWorking.part)).GetDistinguishedField("IncludeDehydrated")));
-                        if (!base.PostProgressInc(segment, dcContext, 15))
+                        __ProcessControllerAppPool1__1_context.__boolIncludeDehydratedMaster = ((bool)(((Microsoft.XLANGs.Core.Part)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part)).GetDistinguishedField("IncludeDehydrated")));
+                        if (!base.PostProgressInc(segment, context, 15))
                         {
                             return StopConditions.Paused;
                         }
@@ -826,8 +826,8 @@ namespace BizTalk.Samples.ApplicationPool1
                     case 15:
                         // The rule cache refresh interval is in minutes and has no Master copy.
                         // Each start message overwrites it directly.
-                        context.__intCacheRefreshMin = ((int)(((Microsoft.XLANGs.Core.Part)(context.__msgStartAppPoolWorking.part)).GetDistinguishedField("RuleRefreshIntervalMin")));
-                        if (!base.PostProgressInc(segment, dcContext, 16))
+                        __ProcessControllerAppPool1__1_context.__intCacheRefreshMin = ((int)(((Microsoft.XLANGs.Core.Part)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part)).GetDistinguishedField("RuleRefreshIntervalMin")));
+                        if (!base.PostProgressInc(segment, context, 16))
                         {
                             return StopConditions.Paused;
                         }
@@ -836,12 +836,12 @@ namespace BizTalk.Samples.ApplicationPool1
                     case 16:
                         // Cleanup must finish before OnCommit. If it is still waiting, the method
                         // returns Blocked and the commit is tried again later, not skipped.
-                        if (!((Context)(dcContext_child)).CleanupAndPrepareToCommit(segment))
+                        if (!((Context)(___scope3_7)).CleanupAndPrepareToCommit(segment))
                         {
                             return StopConditions.Blocked;
                         }
                         
-                        if (!base.PostProgressInc(segment, dcContext, 17))
+                        if (!base.PostProgressInc(segment, context, 17))
                         {
                             return StopConditions.Paused;
                         }
@@ -850,12 +850,12 @@ namespace BizTalk.Samples.ApplicationPool1
                     case 17:
                         // Progress is recorded before OnCommit, so a resumed run never repeats the
                         // commit.
-                        if (!base.PreProgressInc(segment, dcContext, 18))
+                        if (!base.PreProgressInc(segment, context, 18))
                         {
                             return StopConditions.Paused;
                         }
                         
-                        ((Context)(dcContext_child)).OnCommit();
+                        ((Context)(___scope3_7)).OnCommit();
                         goto case 18;
                     case 18:
                         // The segment is marked done before segment 7 is told its predecessor

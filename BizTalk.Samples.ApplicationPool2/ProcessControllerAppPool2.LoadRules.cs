@@ -13,9 +13,9 @@ namespace BizTalk.Samples.ApplicationPool2
         {
             Microsoft.XLANGs.Core.Segment __segment__ = _segments[2];
             Microsoft.XLANGs.Core.Context __context__ = (Microsoft.XLANGs.Core.Context)_stateMgrs[2];
-            BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.____scope0_3 __sC__0_3 = (BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.____scope0_3)_stateMgrs[3];
-            BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.__ProcessControllerAppPool2_1 __sC__0_1 = (BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.__ProcessControllerAppPool2_1)_stateMgrs[1];
-            BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.__Transaction_2_2 __sC__0_2 = (BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.__Transaction_2_2)_stateMgrs[2];
+            BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.____scope0_3 scope0_3State = (BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.____scope0_3)_stateMgrs[3];
+            BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.__ProcessControllerAppPool2_1 ProcessControllerAppPool2_1State = (BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.__ProcessControllerAppPool2_1)_stateMgrs[1];
+            BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.__Transaction_2_2 Transaction_2_2State = (BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.__Transaction_2_2)_stateMgrs[2];
             // The loop only repeats through continue; every case that ends with break falls to the
             // Completed return below, so reaching the end of the switch always finishes the
             // segment.
@@ -142,25 +142,25 @@ namespace BizTalk.Samples.ApplicationPool2
                     // stay as they were until the scope commits.
                     case 10:
                         {
-                            __sC__0_2.__msgStartAppPoolWorking = __sC__0_1.__msgStartAppPoolWorking;
+                            Transaction_2_2State.__msgStartAppPoolWorking = ProcessControllerAppPool2_1State.__msgStartAppPoolWorking;
                             // The message may not yet be constructed; RefMessage is only called on
                             // a real message, and the reference keeps it alive while the scope
                             // holds it.
-                            if ((object)__sC__0_2.__msgStartAppPoolWorking != null)
+                            if ((object)Transaction_2_2State.__msgStartAppPoolWorking != null)
                             {
-                                __context__.RefMessage(__sC__0_2.__msgStartAppPoolWorking);
+                                __context__.RefMessage(Transaction_2_2State.__msgStartAppPoolWorking);
                             }
                             // The two strings go through SaveObject with slots 0 and 1, while the
                             // ints and bools are plain value copies.
-                            __sC__0_2.__strCallingOrchestrationName = (string)__context__.SaveObject(__sC__0_1.__strCallingOrchestrationName, 0);
-                            __sC__0_2.__strProcessControllerName = (string)__context__.SaveObject(__sC__0_1.__strProcessControllerName, 1);
-                            __sC__0_2.__intRunningInstancesMaster = __sC__0_1.__intRunningInstancesMaster;
-                            __sC__0_2.__intStopSuspendedLimitMaster = __sC__0_1.__intStopSuspendedLimitMaster;
-                            __sC__0_2.__intCacheRefreshMin = __sC__0_1.__intCacheRefreshMin;
-                            __sC__0_2.__intHoldTimeSecMaster = __sC__0_1.__intHoldTimeSecMaster;
-                            __sC__0_2.__boolStopOnSuspendsMaster = __sC__0_1.__boolStopOnSuspendsMaster;
-                            __sC__0_2.__boolIncludeDehydratedMaster = __sC__0_1.__boolIncludeDehydratedMaster;
-                            __sC__0_2.__intExceptionCount = __sC__0_1.__intExceptionCount;
+                            Transaction_2_2State.__strCallingOrchestrationName = (string)__context__.SaveObject(ProcessControllerAppPool2_1State.__strCallingOrchestrationName, 0);
+                            Transaction_2_2State.__strProcessControllerName = (string)__context__.SaveObject(ProcessControllerAppPool2_1State.__strProcessControllerName, 1);
+                            Transaction_2_2State.__intRunningInstancesMaster = ProcessControllerAppPool2_1State.__intRunningInstancesMaster;
+                            Transaction_2_2State.__intStopSuspendedLimitMaster = ProcessControllerAppPool2_1State.__intStopSuspendedLimitMaster;
+                            Transaction_2_2State.__intCacheRefreshMin = ProcessControllerAppPool2_1State.__intCacheRefreshMin;
+                            Transaction_2_2State.__intHoldTimeSecMaster = ProcessControllerAppPool2_1State.__intHoldTimeSecMaster;
+                            Transaction_2_2State.__boolStopOnSuspendsMaster = ProcessControllerAppPool2_1State.__boolStopOnSuspendsMaster;
+                            Transaction_2_2State.__boolIncludeDehydratedMaster = ProcessControllerAppPool2_1State.__boolIncludeDehydratedMaster;
+                            Transaction_2_2State.__intExceptionCount = ProcessControllerAppPool2_1State.__intExceptionCount;
                         }
                         // From here on the scope's prologue is marked done, so the copies above
                         // are not repeated on resume.
@@ -187,8 +187,8 @@ namespace BizTalk.Samples.ApplicationPool2
                     // where segment3 reads it, so it must be in place before StartContext.
                     case 12:
                         {
-                            __sC__0_3 = new BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.____scope0_3(this);
-                            _stateMgrs[3] = __sC__0_3;
+                            scope0_3State = new BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.____scope0_3(this);
+                            _stateMgrs[3] = scope0_3State;
                         }
                         if (!PostProgressInc(__segment__, __context__, 13))
                         {
@@ -200,7 +200,7 @@ namespace BizTalk.Samples.ApplicationPool2
                     // segment3 runs the rules, and segment3 calls PredecessorDone on this segment
                     // to wake it at step 14.
                     case 13:
-                        __sC__0_2.StartContext(__segment__, __sC__0_3);
+                        Transaction_2_2State.StartContext(__segment__, scope0_3State);
                         if (!PostProgressInc(__segment__, __context__, 14))
                         {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -213,7 +213,7 @@ namespace BizTalk.Samples.ApplicationPool2
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         Tracker.FireEvent(__eventLocations[11], __eventData[4], _stateMgrs[2].TrackDataStream);
-                        ((Microsoft.XLANGs.Core.Context)(__sC__0_3)).Finally();
+                        ((Microsoft.XLANGs.Core.Context)(scope0_3State)).Finally();
                         if (IsDebugged)
                         {
                             return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
@@ -237,7 +237,7 @@ namespace BizTalk.Samples.ApplicationPool2
                     // incoming request. Each read is its own resumable step.
                     case 16:
                         {
-                            __sC__0_2.__strCallingOrchestrationName = (string)((Microsoft.XLANGs.Core.Part)(__sC__0_2.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"CallingOrchestrationName");
+                            Transaction_2_2State.__strCallingOrchestrationName = (string)((Microsoft.XLANGs.Core.Part)(Transaction_2_2State.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"CallingOrchestrationName");
                         }
                         if (!PostProgressInc(__segment__, __context__, 17))
                         {
@@ -259,7 +259,7 @@ namespace BizTalk.Samples.ApplicationPool2
 
                     case 18:
                         {
-                            __sC__0_2.__strProcessControllerName = (string)((Microsoft.XLANGs.Core.Part)(__sC__0_2.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"ProcessControllerName");
+                            Transaction_2_2State.__strProcessControllerName = (string)((Microsoft.XLANGs.Core.Part)(Transaction_2_2State.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"ProcessControllerName");
                         }
                         if (!PostProgressInc(__segment__, __context__, 19))
                         {
@@ -272,7 +272,7 @@ namespace BizTalk.Samples.ApplicationPool2
                             // The casts to int and bool throw if a field is missing or of another
                             // type, which ends this scope with an exception instead of storing a
                             // default.
-                            __sC__0_2.__intRunningInstancesMaster = (int)((Microsoft.XLANGs.Core.Part)(__sC__0_2.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"RunningInstances");
+                            Transaction_2_2State.__intRunningInstancesMaster = (int)((Microsoft.XLANGs.Core.Part)(Transaction_2_2State.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"RunningInstances");
                         }
                         if (!PostProgressInc(__segment__, __context__, 20))
                         {
@@ -282,7 +282,7 @@ namespace BizTalk.Samples.ApplicationPool2
 
                     case 20:
                         {
-                            __sC__0_2.__intStopSuspendedLimitMaster = (int)((Microsoft.XLANGs.Core.Part)(__sC__0_2.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"StopSuspendedLimit");
+                            Transaction_2_2State.__intStopSuspendedLimitMaster = (int)((Microsoft.XLANGs.Core.Part)(Transaction_2_2State.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"StopSuspendedLimit");
                         }
                         if (!PostProgressInc(__segment__, __context__, 21))
                         {
@@ -292,7 +292,7 @@ namespace BizTalk.Samples.ApplicationPool2
 
                     case 21:
                         {
-                            __sC__0_2.__intCacheRefreshMin = (int)((Microsoft.XLANGs.Core.Part)(__sC__0_2.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"RuleRefreshIntervalMin");
+                            Transaction_2_2State.__intCacheRefreshMin = (int)((Microsoft.XLANGs.Core.Part)(Transaction_2_2State.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"RuleRefreshIntervalMin");
                         }
                         if (!PostProgressInc(__segment__, __context__, 22))
                         {
@@ -305,7 +305,7 @@ namespace BizTalk.Samples.ApplicationPool2
                             // The field WMIIntervalSec is stored in the variable named
                             // __intHoldTimeSecMaster; the names differ, so match them by this
                             // line, not by name.
-                            __sC__0_2.__intHoldTimeSecMaster = (int)((Microsoft.XLANGs.Core.Part)(__sC__0_2.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"WMIIntervalSec");
+                            Transaction_2_2State.__intHoldTimeSecMaster = (int)((Microsoft.XLANGs.Core.Part)(Transaction_2_2State.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"WMIIntervalSec");
                         }
                         if (!PostProgressInc(__segment__, __context__, 23))
                         {
@@ -315,7 +315,7 @@ namespace BizTalk.Samples.ApplicationPool2
 
                     case 23:
                         {
-                            __sC__0_2.__boolStopOnSuspendsMaster = (bool)((Microsoft.XLANGs.Core.Part)(__sC__0_2.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"StopOnSuspends");
+                            Transaction_2_2State.__boolStopOnSuspendsMaster = (bool)((Microsoft.XLANGs.Core.Part)(Transaction_2_2State.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"StopOnSuspends");
                         }
                         if (!PostProgressInc(__segment__, __context__, 24))
                         {
@@ -325,7 +325,7 @@ namespace BizTalk.Samples.ApplicationPool2
 
                     case 24:
                         {
-                            __sC__0_2.__boolIncludeDehydratedMaster = (bool)((Microsoft.XLANGs.Core.Part)(__sC__0_2.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"IncludeDehydrated");
+                            Transaction_2_2State.__boolIncludeDehydratedMaster = (bool)((Microsoft.XLANGs.Core.Part)(Transaction_2_2State.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"IncludeDehydrated");
                         }
                         if (!PostProgressInc(__segment__, __context__, 25))
                         {
@@ -337,7 +337,7 @@ namespace BizTalk.Samples.ApplicationPool2
                         {
                             // The exception count starts again at zero on every run of this scope,
                             // whatever value was copied in at step 10.
-                            __sC__0_2.__intExceptionCount = 0;
+                            Transaction_2_2State.__intExceptionCount = 0;
                         }
                         if (!PostProgressInc(__segment__, __context__, 26))
                         {
@@ -348,7 +348,7 @@ namespace BizTalk.Samples.ApplicationPool2
                     // Commit runs in two steps: CleanupAndPrepareToCommit may block until the
                     // scope can commit, and OnCommit is issued only after progress 28 is recorded.
                     case 26:
-                        if (!__sC__0_2.CleanupAndPrepareToCommit(__segment__))
+                        if (!Transaction_2_2State.CleanupAndPrepareToCommit(__segment__))
                         {
                             return Microsoft.XLANGs.Core.StopConditions.Blocked;
                         }
@@ -363,7 +363,7 @@ namespace BizTalk.Samples.ApplicationPool2
                         {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
-                        __sC__0_2.OnCommit();
+                        Transaction_2_2State.OnCommit();
                         continue;
 
                     // Marks this segment finished and tells segment 1 it may continue.
@@ -390,8 +390,8 @@ namespace BizTalk.Samples.ApplicationPool2
         {
             Microsoft.XLANGs.Core.Segment __segment__ = _segments[3];
             Microsoft.XLANGs.Core.Context __context__ = (Microsoft.XLANGs.Core.Context)_stateMgrs[3];
-            BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.____scope0_3 __sC__0_3 = (BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.____scope0_3)_stateMgrs[3];
-            BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.__Transaction_2_2 __sC__0_2 = (BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.__Transaction_2_2)_stateMgrs[2];
+            BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.____scope0_3 scope0_3State = (BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.____scope0_3)_stateMgrs[3];
+            BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.__Transaction_2_2 Transaction_2_2State = (BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.__Transaction_2_2)_stateMgrs[2];
             while (true)
             {
                 switch (__segment__.Progress)
@@ -401,10 +401,10 @@ namespace BizTalk.Samples.ApplicationPool2
                     // created up front.
                     case 0:
                         {
-                            __sC__0_3.@__policy_9__ = null;
-                            __sC__0_3.@__policyParams_9__ = null;
-                            __sC__0_3.@__policyParam_9_9__ = new Microsoft.XLANGs.RuntimeTypes.XmlDocumentSerializationProxy();
-                            __sC__0_3.@__policyParamAsTXD_9_9__ = null;
+                            scope0_3State.@__policy_9__ = null;
+                            scope0_3State.@__policyParams_9__ = null;
+                            scope0_3State.@__policyParam_9_9__ = new Microsoft.XLANGs.RuntimeTypes.XmlDocumentSerializationProxy();
+                            scope0_3State.@__policyParamAsTXD_9_9__ = null;
                             __context__.PrologueCompleted = true;
                         }
                         if (!PostProgressInc(__segment__, __context__, 1))
@@ -415,7 +415,7 @@ namespace BizTalk.Samples.ApplicationPool2
 
                     case 1:
                         {
-                            __sC__0_3.@__policyParams_9__ = new System.Collections.ArrayList();
+                            scope0_3State.@__policyParams_9__ = new System.Collections.ArrayList();
                         }
                         if (!PostProgressInc(__segment__, __context__, 2))
                         {
@@ -427,7 +427,7 @@ namespace BizTalk.Samples.ApplicationPool2
                         {
                             // The proxy holds the message's XML document so the next step can wrap
                             // it.
-                            __sC__0_3.@__policyParam_9_9__.UnderlyingXmlDocument = __sC__0_2.__msgStartAppPoolWorking.part.@TypedValue;
+                            scope0_3State.@__policyParam_9_9__.UnderlyingXmlDocument = Transaction_2_2State.__msgStartAppPoolWorking.part.@TypedValue;
                         }
                         if (!PostProgressInc(__segment__, __context__, 3))
                         {
@@ -441,10 +441,10 @@ namespace BizTalk.Samples.ApplicationPool2
                             // BizTalk.Samples.Schema.schStartAppPool; rules written against that
                             // schema only match facts of that document type. The proxy is dropped
                             // once the typed document holds the XML.
-                            __sC__0_3.@__policyParamAsTXD_9_9__ = new Microsoft.RuleEngine.TypedXmlDocument(@"BizTalk.Samples.Schema.schStartAppPool", (System.Xml.XmlNode)__sC__0_3.@__policyParam_9_9__.UnderlyingXmlDocument);
-                            if ((object)__sC__0_3 != null)
+                            scope0_3State.@__policyParamAsTXD_9_9__ = new Microsoft.RuleEngine.TypedXmlDocument(@"BizTalk.Samples.Schema.schStartAppPool", (System.Xml.XmlNode)scope0_3State.@__policyParam_9_9__.UnderlyingXmlDocument);
+                            if ((object)scope0_3State != null)
                             {
-                                __sC__0_3.@__policyParam_9_9__ = null;
+                                scope0_3State.@__policyParam_9_9__ = null;
                             }
                         }
                         if (!PostProgressInc(__segment__, __context__, 4))
@@ -457,7 +457,7 @@ namespace BizTalk.Samples.ApplicationPool2
                         {
                             // The typed document is the only fact passed to the policy, so the
                             // params list holds exactly one element.
-                            __sC__0_3.@__policyParams_9__.Add(__sC__0_3.@__policyParamAsTXD_9_9__);
+                            scope0_3State.@__policyParams_9__.Add(scope0_3State.@__policyParamAsTXD_9_9__);
                         }
                         if (!PostProgressInc(__segment__, __context__, 5))
                         {
@@ -468,7 +468,7 @@ namespace BizTalk.Samples.ApplicationPool2
                     case 5:
                         {
                             // The Policy is created by name; this step has no version argument.
-                            __sC__0_3.@__policy_9__ = new Microsoft.RuleEngine.Policy(@"ApplicationPool");
+                            scope0_3State.@__policy_9__ = new Microsoft.RuleEngine.Policy(@"ApplicationPool");
                         }
                         if (!PostProgressInc(__segment__, __context__, 6))
                         {
@@ -481,7 +481,7 @@ namespace BizTalk.Samples.ApplicationPool2
                             // Execute lets the rules change the typed document in place. An
                             // exception here leaves the scope and leads to the compensation and
                             // termination in segment4.
-                            __sC__0_3.@__policy_9__.Execute(__sC__0_3.@__policyParams_9__.ToArray());
+                            scope0_3State.@__policy_9__.Execute(scope0_3State.@__policyParams_9__.ToArray());
                         }
                         if (!PostProgressInc(__segment__, __context__, 7))
                         {
@@ -507,21 +507,21 @@ namespace BizTalk.Samples.ApplicationPool2
                     // marks the new message as fully built before anything reads it.
                     case 8:
                         {
-                            var __newMsg__ = new __messagetype_BizTalk_Samples_Schema_schStartAppPool(@"msgStartAppPoolWorking", __sC__0_2);
-                            ((Microsoft.XLANGs.BaseTypes.XLANGPart)(__newMsg__.part)).LoadFrom(__sC__0_3.@__policyParamAsTXD_9_9__.@Document);
+                            var __newMsg__ = new __messagetype_BizTalk_Samples_Schema_schStartAppPool(@"msgStartAppPoolWorking", Transaction_2_2State);
+                            ((Microsoft.XLANGs.BaseTypes.XLANGPart)(__newMsg__.part)).LoadFrom(scope0_3State.@__policyParamAsTXD_9_9__.@Document);
                             // The typed document is no longer needed once its content has been
                             // loaded into the new message part.
-                            if ((object)__sC__0_3 != null)
+                            if ((object)scope0_3State != null)
                             {
-                                __sC__0_3.@__policyParamAsTXD_9_9__ = null;
+                                scope0_3State.@__policyParamAsTXD_9_9__ = null;
                             }
-                            if ((object)__sC__0_2.__msgStartAppPoolWorking != null)
+                            if ((object)Transaction_2_2State.__msgStartAppPoolWorking != null)
                             {
-                                __sC__0_2.UnrefMessage(__sC__0_2.__msgStartAppPoolWorking);
+                                Transaction_2_2State.UnrefMessage(Transaction_2_2State.__msgStartAppPoolWorking);
                             }
-                            __sC__0_2.__msgStartAppPoolWorking = __newMsg__;
-                            __sC__0_2.RefMessage(__sC__0_2.__msgStartAppPoolWorking);
-                            __sC__0_2.__msgStartAppPoolWorking.ConstructionCompleteEvent();
+                            Transaction_2_2State.__msgStartAppPoolWorking = __newMsg__;
+                            Transaction_2_2State.RefMessage(Transaction_2_2State.__msgStartAppPoolWorking);
+                            Transaction_2_2State.__msgStartAppPoolWorking.ConstructionCompleteEvent();
                         }
                         if (!PostProgressInc(__segment__, __context__, 9))
                         {
@@ -538,7 +538,7 @@ namespace BizTalk.Samples.ApplicationPool2
                             // Tracks the end of the message construction, with the new message
                             // attached to the tracking event.
                             var __eventData__ = new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.End | Microsoft.XLANGs.RuntimeTypes.Operation.Construct);
-                            __eventData__.Messages.Add(__sC__0_2.__msgStartAppPoolWorking);
+                            __eventData__.Messages.Add(Transaction_2_2State.__msgStartAppPoolWorking);
                             Tracker.FireEvent(__eventLocations[10], __eventData__, _stateMgrs[3].TrackDataStream);
                         }
                         if (IsDebugged)
@@ -552,10 +552,10 @@ namespace BizTalk.Samples.ApplicationPool2
                             // The policy is disposed once the rules have run and the message is
                             // built; the field is then cleared so a resumed instance does not keep
                             // a disposed object.
-                            __sC__0_3.@__policy_9__.Dispose();
-                            if ((object)__sC__0_3 != null)
+                            scope0_3State.@__policy_9__.Dispose();
+                            if ((object)scope0_3State != null)
                             {
-                                __sC__0_3.@__policy_9__ = null;
+                                scope0_3State.@__policy_9__ = null;
                             }
                         }
                         if (!PostProgressInc(__segment__, __context__, 11))
@@ -568,10 +568,10 @@ namespace BizTalk.Samples.ApplicationPool2
                         {
                             // Both assignments set the same field to null; the second only runs
                             // when the scope object exists.
-                            __sC__0_3.@__policyParams_9__ = null;
-                            if ((object)__sC__0_3 != null)
+                            scope0_3State.@__policyParams_9__ = null;
+                            if ((object)scope0_3State != null)
                             {
-                                __sC__0_3.@__policyParams_9__ = null;
+                                scope0_3State.@__policyParams_9__ = null;
                             }
                         }
                         if (!PostProgressInc(__segment__, __context__, 12))
@@ -581,7 +581,7 @@ namespace BizTalk.Samples.ApplicationPool2
                         continue;
 
                     case 12:
-                        if (!__sC__0_3.CleanupAndPrepareToCommit(__segment__))
+                        if (!scope0_3State.CleanupAndPrepareToCommit(__segment__))
                         {
                             return Microsoft.XLANGs.Core.StopConditions.Blocked;
                         }
@@ -596,7 +596,7 @@ namespace BizTalk.Samples.ApplicationPool2
                         {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
-                        __sC__0_3.OnCommit();
+                        scope0_3State.OnCommit();
                         continue;
 
                     // Finishing this segment wakes segment2, which is blocked after StartContext
@@ -624,7 +624,7 @@ namespace BizTalk.Samples.ApplicationPool2
         {
             Microsoft.XLANGs.Core.Segment __segment__ = _segments[4];
             Microsoft.XLANGs.Core.Context __context__ = (Microsoft.XLANGs.Core.Context)_stateMgrs[2];
-            BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.__Transaction_2_2 __sC__0_2 = (BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.__Transaction_2_2)_stateMgrs[2];
+            BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.__Transaction_2_2 Transaction_2_2State = (BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2.__Transaction_2_2)_stateMgrs[2];
             while (true)
             {
                 switch (__segment__.Progress)
@@ -667,7 +667,7 @@ namespace BizTalk.Samples.ApplicationPool2
                         // Terminates the whole orchestration instance with this message.
                         // SegmentDone then break returns Completed, so steps 4 and 5 are not
                         // reached from here.
-                        RequestTerminate(__sC__0_2, "Could not load values from Rules Engine.");
+                        RequestTerminate(Transaction_2_2State, "Could not load values from Rules Engine.");
                         __segment__.SegmentDone();
                         break;
 

@@ -515,8 +515,8 @@ namespace BizTalk.Samples.ApplicationPool2
   {
    Microsoft.XLANGs.Core.Segment segment = this._segments[10];
    Microsoft.XLANGs.Core.Context context = (Microsoft.XLANGs.Core.Context)(this._stateMgrs[7]);
-   ProcessControllerAppPool2.____scope3_7 localVarScope = (ProcessControllerAppPool2.____scope3_7)(this._stateMgrs[7]);
-   ProcessControllerAppPool2.__ProcessControllerAppPool2_1 __ProcessControllerAppPool2__L = (ProcessControllerAppPool2.__ProcessControllerAppPool2_1)(this._stateMgrs[1]);
+   ProcessControllerAppPool2.____scope3_7 ___scope3_7 = (ProcessControllerAppPool2.____scope3_7)(this._stateMgrs[7]);
+   ProcessControllerAppPool2.__ProcessControllerAppPool2_1 __ProcessControllerAppPool2__1_context = (ProcessControllerAppPool2.__ProcessControllerAppPool2_1)(this._stateMgrs[1]);
    // Steps 0 to 18 must stay in this order. Reads of the working message come only after the read
    // lock at step 2, and writes to the shared variables only after the write locks at steps 3 to
    // 8.
@@ -543,7 +543,7 @@ namespace BizTalk.Samples.ApplicationPool2
      case 2:
       // Takes a read lock on slot 0 of this scope. If the lock is not free the segment returns
       // Blocked and retries this same step later, because Progress has not moved past it.
-      if (!((Microsoft.XLANGs.Core.Context)localVarScope).LockRead(0, this._segments[10]))
+      if (!((Microsoft.XLANGs.Core.Context)___scope3_7).LockRead(0, this._segments[10]))
       {
        return Microsoft.XLANGs.Core.StopConditions.Blocked;
       }
@@ -557,7 +557,7 @@ namespace BizTalk.Samples.ApplicationPool2
      case 6:
      case 7:
      case 8:
-      if (!((Microsoft.XLANGs.Core.Context)localVarScope).LockWrite(step, this._segments[10]))
+      if (!((Microsoft.XLANGs.Core.Context)___scope3_7).LockWrite(step, this._segments[10]))
       {
        return Microsoft.XLANGs.Core.StopConditions.Blocked;
       }
@@ -566,7 +566,7 @@ namespace BizTalk.Samples.ApplicationPool2
       // Copies the running-instance limit from the working message into the master variable of the
       // long-running scope. The cast is unboxing, so a promoted value of another type, or a
       // missing one, throws at this point.
-      __ProcessControllerAppPool2__L.__intRunningInstancesMaster = (int)__ProcessControllerAppPool2__L.__msgStartAppPoolWorking.part.GetDistinguishedField("RunningInstances");
+      __ProcessControllerAppPool2__1_context.__intRunningInstancesMaster = (int)__ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking.part.GetDistinguishedField("RunningInstances");
       break;
      case 10:
       // Emits the tracking event for this shape and stops at a breakpoint when debugged. Step 11
@@ -583,30 +583,30 @@ namespace BizTalk.Samples.ApplicationPool2
       step = 11;
       continue;
      case 11:
-      __ProcessControllerAppPool2__L.__intStopSuspendedLimitMaster = (int)__ProcessControllerAppPool2__L.__msgStartAppPoolWorking.part.GetDistinguishedField("StopSuspendedLimit");
+      __ProcessControllerAppPool2__1_context.__intStopSuspendedLimitMaster = (int)__ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking.part.GetDistinguishedField("StopSuspendedLimit");
       break;
      case 12:
       // The master hold time is filled from the field named WMIIntervalSec, not from a field named
       // after the hold time.
-      __ProcessControllerAppPool2__L.__intHoldTimeSecMaster = (int)__ProcessControllerAppPool2__L.__msgStartAppPoolWorking.part.GetDistinguishedField("WMIIntervalSec");
+      __ProcessControllerAppPool2__1_context.__intHoldTimeSecMaster = (int)__ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking.part.GetDistinguishedField("WMIIntervalSec");
       break;
      case 13:
-      __ProcessControllerAppPool2__L.__boolStopOnSuspendsMaster = (bool)__ProcessControllerAppPool2__L.__msgStartAppPoolWorking.part.GetDistinguishedField("StopOnSuspends");
+      __ProcessControllerAppPool2__1_context.__boolStopOnSuspendsMaster = (bool)__ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking.part.GetDistinguishedField("StopOnSuspends");
       break;
      case 14:
       // The bool casts unbox as well and fail the same way if the field is absent or has another
       // type.
-      __ProcessControllerAppPool2__L.__boolIncludeDehydratedMaster = (bool)__ProcessControllerAppPool2__L.__msgStartAppPoolWorking.part.GetDistinguishedField("IncludeDehydrated");
+      __ProcessControllerAppPool2__1_context.__boolIncludeDehydratedMaster = (bool)__ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking.part.GetDistinguishedField("IncludeDehydrated");
       break;
      case 15:
       // This writes the scope's own intCacheRefreshMin, which has no Master copy, unlike the five
       // values above it.
-      __ProcessControllerAppPool2__L.__intCacheRefreshMin = (int)__ProcessControllerAppPool2__L.__msgStartAppPoolWorking.part.GetDistinguishedField("RuleRefreshIntervalMin");
+      __ProcessControllerAppPool2__1_context.__intCacheRefreshMin = (int)__ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking.part.GetDistinguishedField("RuleRefreshIntervalMin");
       break;
      case 16:
       // Releases the scope's locks and prepares the commit. A false result blocks the segment, and
       // it runs this step again on resume.
-      if (!((Microsoft.XLANGs.Core.Context)localVarScope).CleanupAndPrepareToCommit(segment))
+      if (!((Microsoft.XLANGs.Core.Context)___scope3_7).CleanupAndPrepareToCommit(segment))
       {
        return Microsoft.XLANGs.Core.StopConditions.Blocked;
       }
@@ -618,7 +618,7 @@ namespace BizTalk.Samples.ApplicationPool2
       {
        return Microsoft.XLANGs.Core.StopConditions.Paused;
       }
-      ((Microsoft.XLANGs.Core.Context)localVarScope).OnCommit();
+      ((Microsoft.XLANGs.Core.Context)___scope3_7).OnCommit();
       step = 18;
       continue;
      case 18:
