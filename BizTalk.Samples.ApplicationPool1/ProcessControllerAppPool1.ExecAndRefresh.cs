@@ -22,98 +22,98 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
             case 0:
                 __btsContext.PrologueCompleted = true;
                 if (!this.PostProgressInc(__segment, __btsContext, 1))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 1;
             case 1:
                 if (!this.PreProgressInc(__segment, __btsContext, 2))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[29], ProcessControllerAppPool1.__eventData[5], _stateMgrs[4].TrackDataStream);
                 if (this.IsDebugged)
-                    return ((Microsoft.XLANGs.Core.StopConditions)(256));
+                    return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
 
                 goto case 2;
             case 2:
                 // Each lock step stops with condition 4 if the lock cannot be taken. The same step
                 // retries on resume, because progress only moves forward after the lock is held.
                 if (!___scope1_4.LockRead(3, _segments[6]))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 3))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 3;
             case 3:
                 if (!___scope1_4.LockRead(4, _segments[6]))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 4))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 4;
             case 4:
                 if (!___scope1_4.LockRead(6, _segments[6]))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 5))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 5;
             case 5:
                 if (!___scope1_4.LockRead(7, _segments[6]))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 6))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 6;
             case 6:
                 if (!___scope1_4.LockRead(8, _segments[6]))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 7))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 7;
             case 7:
                 if (!___scope1_4.LockWrite(10, _segments[6]))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 8))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 8;
             case 8:
                 if (!___scope1_4.LockWrite(11, _segments[6]))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 9))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 9;
             case 9:
                 if (!___scope1_4.LockWrite(12, _segments[6]))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 10))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 10;
             case 10:
                 if (!___scope1_4.LockWrite(13, _segments[6]))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 11))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 11;
             case 11:
                 if (!___scope1_4.LockWrite(14, _segments[6]))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 12))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 12;
             case 12:
@@ -121,55 +121,55 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
                 // the value copied into each working field.
                 ___ProcessControllerAppPool1_1.__intRunningInstances = ___ProcessControllerAppPool1_1.__intRunningInstancesMaster;
                 if (!this.PostProgressInc(__segment, __btsContext, 13))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 13;
             case 13:
                 if (!this.PreProgressInc(__segment, __btsContext, 14))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[30], ProcessControllerAppPool1.__eventData[6], _stateMgrs[4].TrackDataStream);
                 if (this.IsDebugged)
-                    return ((Microsoft.XLANGs.Core.StopConditions)(256));
+                    return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
 
                 goto case 14;
             case 14:
                 ___ProcessControllerAppPool1_1.__intStopSuspendedLimit = ___ProcessControllerAppPool1_1.__intStopSuspendedLimitMaster;
                 if (!this.PostProgressInc(__segment, __btsContext, 15))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 15;
             case 15:
                 ___ProcessControllerAppPool1_1.__intHoldTimeSec = ___ProcessControllerAppPool1_1.__intHoldTimeSecMaster;
                 if (!this.PostProgressInc(__segment, __btsContext, 16))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 16;
             case 16:
                 ___ProcessControllerAppPool1_1.__boolStopOnSuspends = ___ProcessControllerAppPool1_1.__boolStopOnSuspendsMaster;
                 if (!this.PostProgressInc(__segment, __btsContext, 17))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 17;
             case 17:
                 ___ProcessControllerAppPool1_1.__boolIncludeDehydrated = ___ProcessControllerAppPool1_1.__boolIncludeDehydratedMaster;
                 if (!this.PostProgressInc(__segment, __btsContext, 18))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 18;
             case 18:
                 // The scope commits only after all five copies are done. A stop before this point
                 // leaves the scope uncommitted.
                 if (!___scope1_4.CleanupAndPrepareToCommit(__segment))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 19))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 19;
             case 19:
                 if (!this.PreProgressInc(__segment, __btsContext, 20))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 ___scope1_4.OnCommit();
                 goto case 20;
@@ -179,7 +179,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
                 _segments[5].PredecessorDone(((Microsoft.XLANGs.Core.Service)(this)));
                 break;
         }
-        return ((Microsoft.XLANGs.Core.StopConditions)(64));
+        return Microsoft.XLANGs.Core.StopConditions.Completed;
     }
 
     // implementation for segment #7
@@ -194,11 +194,11 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
         {
             case 0:
                 if (!this.PreProgressInc(__segment, __btsContext, 1))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[56], ProcessControllerAppPool1.__eventData[13], _stateMgrs[1].TrackDataStream);
                 if (this.IsDebugged)
-                    return ((Microsoft.XLANGs.Core.StopConditions)(256));
+                    return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
 
                 goto case 1;
             case 1:
@@ -207,39 +207,39 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
                 if (!guard)
 						{	
 						if (!this.PostProgressInc(__segment, __btsContext, 18))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
 							goto case 18;
 						}
 						
 
                 if (!this.PostProgressInc(__segment, __btsContext, 2))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 2;
             case 2:
                 if (!this.PreProgressInc(__segment, __btsContext, 3))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[56], ProcessControllerAppPool1.__eventData[14], _stateMgrs[1].TrackDataStream);
                 if (this.IsDebugged)
-                    return ((Microsoft.XLANGs.Core.StopConditions)(256));
+                    return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
 
                 goto case 3;
             case 3:
                 if (!this.PreProgressInc(__segment, __btsContext, 4))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[57], ProcessControllerAppPool1.__eventData[3], _stateMgrs[1].TrackDataStream);
                 if (this.IsDebugged)
-                    return ((Microsoft.XLANGs.Core.StopConditions)(256));
+                    return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
 
                 goto case 4;
             case 4:
                 ___Transaction_3_5 = new __Transaction_3_5(this);
                 _stateMgrs[5] = ___Transaction_3_5;
                 if (!this.PostProgressInc(__segment, __btsContext, 5))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 5;
             case 5:
@@ -247,12 +247,12 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
                 // resumes at step 6 when segment 8 calls PredecessorDone on segment 7.
                 ___ProcessControllerAppPool1_1.StartContext(__segment, ((Microsoft.XLANGs.Core.Context)(___Transaction_3_5)));
                 if (!this.PostProgressInc(__segment, __btsContext, 6))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
-                return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                return Microsoft.XLANGs.Core.StopConditions.Blocked;
             case 6:
                 if (!this.PreProgressInc(__segment, __btsContext, 7))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[63], ProcessControllerAppPool1.__eventData[4], _stateMgrs[1].TrackDataStream);
                 // Finally runs before the scope's message reference is dropped. After that, the
@@ -269,23 +269,23 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
                     }
 
                 if (this.IsDebugged)
-                    return ((Microsoft.XLANGs.Core.StopConditions)(256));
+                    return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
 
                 goto case 7;
             case 7:
                 if (!this.PreProgressInc(__segment, __btsContext, 8))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[64], ProcessControllerAppPool1.__eventData[3], _stateMgrs[1].TrackDataStream);
                 if (this.IsDebugged)
-                    return ((Microsoft.XLANGs.Core.StopConditions)(256));
+                    return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
 
                 goto case 8;
             case 8:
                 ___scope3_7 = new ____scope3_7(this);
                 _stateMgrs[7] = ___scope3_7;
                 if (!this.PostProgressInc(__segment, __btsContext, 9))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 9;
             case 9:
@@ -293,26 +293,26 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
                 // reports done.
                 ___ProcessControllerAppPool1_1.StartContext(__segment, ((Microsoft.XLANGs.Core.Context)(___scope3_7)));
                 if (!this.PostProgressInc(__segment, __btsContext, 10))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
-                return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                return Microsoft.XLANGs.Core.StopConditions.Blocked;
             case 10:
                 if (!this.PreProgressInc(__segment, __btsContext, 11))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[69], ProcessControllerAppPool1.__eventData[4], _stateMgrs[1].TrackDataStream);
                 ___scope3_7.Finally();
                 if (this.IsDebugged)
-                    return ((Microsoft.XLANGs.Core.StopConditions)(256));
+                    return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
 
                 goto case 11;
             case 11:
                 if (!this.PreProgressInc(__segment, __btsContext, 12))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[70], ProcessControllerAppPool1.__eventData[19], _stateMgrs[1].TrackDataStream);
                 if (this.IsDebugged)
-                    return ((Microsoft.XLANGs.Core.StopConditions)(256));
+                    return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
 
                 goto case 12;
             case 12:
@@ -321,7 +321,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
                 // that is already due, so the loop runs again without delay.
                 __timeout2__ = ___ProcessControllerAppPool1_1.PostTimeout((System.DateTime.UtcNow.Add(new System.TimeSpan(0, ___ProcessControllerAppPool1_1.__intCacheRefreshMin, 0))));
                 if (!this.PostProgressInc(__segment, __btsContext, 13))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 13;
             case 13:
@@ -332,10 +332,10 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
                 __ProcessControllerAppPool1_1 __state_Inline_5 = ___ProcessControllerAppPool1_1;
                 Microsoft.XLANGs.Core.Envelope __envelopeReceived_1=null;
                 if (!PortBase.GetMessageIdForSubscription(__msgMatch_1, __segment_Inline_5, ((Microsoft.XLANGs.Core.Context)(__state_Inline_5)), out __envelopeReceived_1, ((ProcessControllerAppPool1._locations[3]))))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
 if (!this.PostProgressInc(__segment, __btsContext, 14))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 14;
             case 14:
@@ -343,41 +343,41 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 // new timeout without the old one still pending.
                 this.DeleteTimeout((base.LookupSubscription(__timeout2__)));
                 if (!this.PostProgressInc(__segment, __btsContext, 15))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 15;
             case 15:
                 if (!this.PreProgressInc(__segment, __btsContext, 16))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[71], ProcessControllerAppPool1.__eventData[20], _stateMgrs[1].TrackDataStream);
                 if (this.IsDebugged)
-                    return ((Microsoft.XLANGs.Core.StopConditions)(256));
+                    return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
 
                 goto case 16;
             case 16:
                 if (!this.PreProgressInc(__segment, __btsContext, 17))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[72], ProcessControllerAppPool1.__eventData[21], _stateMgrs[1].TrackDataStream);
                 if (this.IsDebugged)
-                    return ((Microsoft.XLANGs.Core.StopConditions)(256));
+                    return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
 
                 goto case 17;
             case 17:
                 // Progress is set back to step 1, which makes the loop endless. Each pass runs the
                 // transaction scope and the policy scope again, then waits.
                 if (!this.PostProgressInc(__segment, __btsContext, 1))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 1;
             case 18:
                 if (!this.PreProgressInc(__segment, __btsContext, 19))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[72], ProcessControllerAppPool1.__eventData[22], _stateMgrs[1].TrackDataStream);
                 if (this.IsDebugged)
-                    return ((Microsoft.XLANGs.Core.StopConditions)(256));
+                    return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
 
                 goto case 19;
             case 19:
@@ -385,7 +385,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 _segments[1].PredecessorDone(((Microsoft.XLANGs.Core.Service)(this)));
                 break;
         }
-        return ((Microsoft.XLANGs.Core.StopConditions)(64));
+        return Microsoft.XLANGs.Core.StopConditions.Completed;
     }
 
     // implementation for segment #8
@@ -400,10 +400,10 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
         {
             case 0:
                 if (!___Transaction_3_5.LockWrite(0, _segments[8]))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 1))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 1;
             case 1:
@@ -415,23 +415,23 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
 
                 __btsContext.PrologueCompleted = true;
                 if (!this.PostProgressInc(__segment, __btsContext, 2))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 2;
             case 2:
                 if (!this.PreProgressInc(__segment, __btsContext, 3))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[59], ProcessControllerAppPool1.__eventData[3], _stateMgrs[5].TrackDataStream);
                 if (this.IsDebugged)
-                    return ((Microsoft.XLANGs.Core.StopConditions)(256));
+                    return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
 
                 goto case 3;
             case 3:
                 ___scope2_6 = new ____scope2_6(this);
                 _stateMgrs[6] = ___scope2_6;
                 if (!this.PostProgressInc(__segment, __btsContext, 4))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 4;
             case 4:
@@ -439,31 +439,31 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 // segment 9 calls PredecessorDone on segment 8.
                 ___Transaction_3_5.StartContext(__segment, ((Microsoft.XLANGs.Core.Context)(___scope2_6)));
                 if (!this.PostProgressInc(__segment, __btsContext, 5))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
-                return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                return Microsoft.XLANGs.Core.StopConditions.Blocked;
             case 5:
                 if (!this.PreProgressInc(__segment, __btsContext, 6))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[62], ProcessControllerAppPool1.__eventData[4], _stateMgrs[5].TrackDataStream);
                 ___scope2_6.Finally();
                 if (this.IsDebugged)
-                    return ((Microsoft.XLANGs.Core.StopConditions)(256));
+                    return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
 
                 goto case 6;
             case 6:
                 // Commit is prepared only after the inner scope's Finally has run.
                 if (!___Transaction_3_5.CleanupAndPrepareToCommit(__segment))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 7))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 7;
             case 7:
                 if (!this.PreProgressInc(__segment, __btsContext, 8))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 ___Transaction_3_5.OnCommit();
                 goto case 8;
@@ -472,7 +472,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 _segments[7].PredecessorDone(((Microsoft.XLANGs.Core.Service)(this)));
                 break;
         }
-        return ((Microsoft.XLANGs.Core.StopConditions)(64));
+        return Microsoft.XLANGs.Core.StopConditions.Completed;
     }
 
     // implementation for segment #9
@@ -491,13 +491,13 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 ___scope2_6.__policyParamAsTXD_6_6__=null;
                 __btsContext.PrologueCompleted = true;
                 if (!this.PostProgressInc(__segment, __btsContext, 1))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 1;
             case 1:
                 ___scope2_6.__policyParams_6__ = new System.Collections.ArrayList();
                 if (!this.PostProgressInc(__segment, __btsContext, 2))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 2;
             case 2:
@@ -506,7 +506,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 // line throws.
                 ___scope2_6.__policyParam_6_6__.UnderlyingXmlDocument = ((System.Xml.XmlDocument)(___Transaction_3_5.__msgStartAppPoolWorking.part.TypedValue));
                 if (!this.PostProgressInc(__segment, __btsContext, 3))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 3;
             case 3:
@@ -520,13 +520,13 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                     ___scope2_6.__policyParam_6_6__ = null;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 4))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 4;
             case 4:
                 ___scope2_6.__policyParams_6__.Add(___scope2_6.__policyParamAsTXD_6_6__);
                 if (!this.PostProgressInc(__segment, __btsContext, 5))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 5;
 
@@ -535,7 +535,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 // of ApplicationPool is deployed.
                 ___scope2_6.__policy_6__ = new Microsoft.RuleEngine.Policy(@"ApplicationPool");
                 if (!this.PostProgressInc(__segment, __btsContext, 6))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 6;
             case 6:
@@ -543,16 +543,16 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 // back, so this step must come first.
                 ___scope2_6.__policy_6__.Execute(___scope2_6.__policyParams_6__.ToArray());
                 if (!this.PostProgressInc(__segment, __btsContext, 7))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 7;
             case 7:
                 if (!this.PreProgressInc(__segment, __btsContext, 8))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[60], ProcessControllerAppPool1.__eventData[2], _stateMgrs[6].TrackDataStream);
                 if (this.IsDebugged)
-                    return ((Microsoft.XLANGs.Core.StopConditions)(256));
+                    return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
 
                 goto case 8;
             case 8:
@@ -574,18 +574,18 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 ___Transaction_3_5.RefMessage(___Transaction_3_5.__msgStartAppPoolWorking);
                 ((Microsoft.XLANGs.Core.XMessage)(___Transaction_3_5.__msgStartAppPoolWorking)).ConstructionCompleteEvent();
                 if (!this.PostProgressInc(__segment, __btsContext, 9))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 9;
             case 9:
 				if (!this.PreProgressInc(__segment, __btsContext, 10))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
 				Microsoft.XLANGs.RuntimeTypes.EventData __firedEventData_4_6 = new Microsoft.XLANGs.RuntimeTypes.EventData(((Microsoft.XLANGs.RuntimeTypes.Operation)(1048578)));
 				__firedEventData_4_6.Messages.Add(___Transaction_3_5.__msgStartAppPoolWorking);
                 this.Tracker.FireEvent(ProcessControllerAppPool1.__eventLocations[61], __firedEventData_4_6, _stateMgrs[6].TrackDataStream);
                 if (this.IsDebugged)
-                    return ((Microsoft.XLANGs.Core.StopConditions)(256));
+                    return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
 
                 goto case 10;
             case 10:
@@ -596,7 +596,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                     ___scope2_6.__policy_6__ = null;
 
 if (!this.PostProgressInc(__segment, __btsContext, 11))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 11;
             case 11:
@@ -606,20 +606,20 @@ if (!this.PostProgressInc(__segment, __btsContext, 11))
                     ___scope2_6.__policyParams_6__ = null;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 12))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 12;
             case 12:
                 if (!___scope2_6.CleanupAndPrepareToCommit(__segment))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(4));
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
                 if (!this.PostProgressInc(__segment, __btsContext, 13))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 goto case 13;
             case 13:
                 if (!this.PreProgressInc(__segment, __btsContext, 14))
-                    return ((Microsoft.XLANGs.Core.StopConditions)(512));
+                    return Microsoft.XLANGs.Core.StopConditions.Paused;
 
                 ___scope2_6.OnCommit();
                 goto case 14;
@@ -628,7 +628,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 11))
                 _segments[8].PredecessorDone(((Microsoft.XLANGs.Core.Service)(this)));
                 break;
         }
-        return ((Microsoft.XLANGs.Core.StopConditions)(64));
+        return Microsoft.XLANGs.Core.StopConditions.Completed;
     }
 }
 }
