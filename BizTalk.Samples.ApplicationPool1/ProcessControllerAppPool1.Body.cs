@@ -154,7 +154,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
           if (!this.PreProgressInc(segment, context, 2)) {
             return Microsoft.XLANGs.Core.StopConditions.Paused;
           }
-          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[0], ((Microsoft.XLANGs.RuntimeTypes.EventData)(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[0])), this._stateMgrs[1].TrackDataStream);
+          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[0], BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[0], this._stateMgrs[1].TrackDataStream);
           if (!this.IsDebugged) {
             goto case 2;
           }
@@ -166,7 +166,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
           // The correlation is created before the receive because it is handed to ReceiveMessage
           // in the array below. That lets the incoming message initialize it.
           __ProcessControllerAppPool1__1_context.__ApplicationPoolSet = new Microsoft.XLANGs.Core.Correlation(this, 0, 0);
-          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[1], ((Microsoft.XLANGs.RuntimeTypes.EventData)(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[1])), this._stateMgrs[1].TrackDataStream);
+          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[1], BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[1], this._stateMgrs[1].TrackDataStream);
           if (!this.IsDebugged) {
             goto case 3;
           }
@@ -250,7 +250,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
           if (!this.PreProgressInc(segment, context, 13)) {
             return Microsoft.XLANGs.Core.StopConditions.Paused;
           }
-          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[4], ((Microsoft.XLANGs.RuntimeTypes.EventData)(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[2])), this._stateMgrs[1].TrackDataStream);
+          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[4], BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[2], this._stateMgrs[1].TrackDataStream);
           if (!this.IsDebugged) {
             goto case 13;
           }
@@ -296,7 +296,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
           if (!this.PreProgressInc(segment, context, 16)) {
             return Microsoft.XLANGs.Core.StopConditions.Paused;
           }
-          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[6], ((Microsoft.XLANGs.RuntimeTypes.EventData)(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[3])), this._stateMgrs[1].TrackDataStream);
+          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[6], BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[3], this._stateMgrs[1].TrackDataStream);
           if (!this.IsDebugged) {
             goto case 16;
           }
@@ -321,7 +321,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
           if (!this.PreProgressInc(segment, context, 19)) {
             return Microsoft.XLANGs.Core.StopConditions.Paused;
           }
-          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[18], ((Microsoft.XLANGs.RuntimeTypes.EventData)(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[4])), this._stateMgrs[1].TrackDataStream);
+          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[18], BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[4], this._stateMgrs[1].TrackDataStream);
           // Finally on the transaction scope runs only after segment 1 is resumed at case 18, once
           // the scope has ended.
           __Transaction_state.Finally();
@@ -333,7 +333,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
           if (!this.PreProgressInc(segment, context, 20)) {
             return Microsoft.XLANGs.Core.StopConditions.Paused;
           }
-          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[19], ((Microsoft.XLANGs.RuntimeTypes.EventData)(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[5])), this._stateMgrs[1].TrackDataStream);
+          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[19], BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[5], this._stateMgrs[1].TrackDataStream);
           if (!this.IsDebugged) {
             goto case 20;
           }
@@ -349,7 +349,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
           if (!this.PreProgressInc(segment, context, 22)) {
             return Microsoft.XLANGs.Core.StopConditions.Paused;
           }
-          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[20], ((Microsoft.XLANGs.RuntimeTypes.EventData)(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[6])), this._stateMgrs[1].TrackDataStream);
+          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[20], BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[6], this._stateMgrs[1].TrackDataStream);
           if (!this.IsDebugged) {
             goto case 22;
           }
@@ -366,7 +366,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
           if (!this.PreProgressInc(segment, context, 24)) {
             return Microsoft.XLANGs.Core.StopConditions.Paused;
           }
-          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[21], ((Microsoft.XLANGs.RuntimeTypes.EventData)(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[10])), this._stateMgrs[1].TrackDataStream);
+          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[21], BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[10], this._stateMgrs[1].TrackDataStream);
           if (!this.IsDebugged) {
             goto case 24;
           }
@@ -390,7 +390,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
           if (!this.PreProgressInc(segment, context, 26)) {
             return Microsoft.XLANGs.Core.StopConditions.Paused;
           }
-          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[22], ((Microsoft.XLANGs.RuntimeTypes.EventData)(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[9])), this._stateMgrs[1].TrackDataStream);
+          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[22], BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[9], this._stateMgrs[1].TrackDataStream);
           if (!this.IsDebugged) {
             goto case 26;
           }
@@ -405,7 +405,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
           if (!this.PreProgressInc(segment, context, 28)) {
             return Microsoft.XLANGs.Core.StopConditions.Paused;
           }
-          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[23], ((Microsoft.XLANGs.RuntimeTypes.EventData)(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[11])), this._stateMgrs[1].TrackDataStream);
+          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[23], BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[11], this._stateMgrs[1].TrackDataStream);
           if (!this.IsDebugged) {
             goto case 28;
           }
@@ -414,7 +414,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
           if (!this.PreProgressInc(segment, context, 29)) {
             return Microsoft.XLANGs.Core.StopConditions.Paused;
           }
-          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[24], ((Microsoft.XLANGs.RuntimeTypes.EventData)(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[12])), this._stateMgrs[1].TrackDataStream);
+          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[24], BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[12], this._stateMgrs[1].TrackDataStream);
           if (!this.IsDebugged) {
             goto case 29;
           }
@@ -434,7 +434,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
           if (!this.PreProgressInc(segment, context, 31)) {
             return Microsoft.XLANGs.Core.StopConditions.Paused;
           }
-          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[25], ((Microsoft.XLANGs.RuntimeTypes.EventData)(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[23])), this._stateMgrs[1].TrackDataStream);
+          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[25], BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[23], this._stateMgrs[1].TrackDataStream);
           if (!this.IsDebugged) {
             goto case 31;
           }
@@ -443,7 +443,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
           if (!this.PreProgressInc(segment, context, 32)) {
             return Microsoft.XLANGs.Core.StopConditions.Paused;
           }
-          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[3], ((Microsoft.XLANGs.RuntimeTypes.EventData)(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[24])), this._stateMgrs[1].TrackDataStream);
+          this.Tracker.FireEvent(BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventLocations[3], BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1.__eventData[24], this._stateMgrs[1].TrackDataStream);
           if (!this.IsDebugged) {
             goto case 32;
           }

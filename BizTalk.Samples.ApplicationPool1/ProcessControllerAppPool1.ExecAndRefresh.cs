@@ -176,7 +176,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
             case 20:
                 __segment.SegmentDone();
                 // Finishing this segment resumes segment 5, which started this scope.
-                _segments[5].PredecessorDone(((Microsoft.XLANGs.Core.Service)(this)));
+                _segments[5].PredecessorDone(this);
                 break;
         }
         return Microsoft.XLANGs.Core.StopConditions.Completed;
@@ -245,7 +245,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
             case 5:
                 // Starting the child context hands control to segment 8. This segment returns and
                 // resumes at step 6 when segment 8 calls PredecessorDone on segment 7.
-                ___ProcessControllerAppPool1_1.StartContext(__segment, ((Microsoft.XLANGs.Core.Context)(___Transaction_3_5)));
+                ___ProcessControllerAppPool1_1.StartContext(__segment, ___Transaction_3_5);
                 if (!this.PostProgressInc(__segment, __btsContext, 6))
                     return Microsoft.XLANGs.Core.StopConditions.Paused;
 
@@ -259,12 +259,12 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
                 // next pass's scope gets the current start message again, copied in from the
                 // state.
                 ___Transaction_3_5.Finally();
-                if (((__Transaction_3_5)(___Transaction_3_5)) != null)
-                    if (((__Transaction_3_5)(___Transaction_3_5)).__msgStartAppPoolWorking != null)
+                if (___Transaction_3_5 != null)
+                    if (___Transaction_3_5.__msgStartAppPoolWorking != null)
                     {
                         // This releases the scope's own reference to the start message. The state
                         // still holds its reference.
-                        ___Transaction_3_5.UnrefMessage(((Microsoft.XLANGs.Core.XMessage)(___Transaction_3_5.__msgStartAppPoolWorking)));
+                        ___Transaction_3_5.UnrefMessage(___Transaction_3_5.__msgStartAppPoolWorking);
                         ___Transaction_3_5.__msgStartAppPoolWorking = null;
                     }
 
@@ -291,7 +291,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
             case 9:
                 // Starting the child scope ends this run. Step 10 runs once the child scope
                 // reports done.
-                ___ProcessControllerAppPool1_1.StartContext(__segment, ((Microsoft.XLANGs.Core.Context)(___scope3_7)));
+                ___ProcessControllerAppPool1_1.StartContext(__segment, ___scope3_7);
                 if (!this.PostProgressInc(__segment, __btsContext, 10))
                     return Microsoft.XLANGs.Core.StopConditions.Paused;
 
@@ -331,7 +331,7 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
                 Microsoft.XLANGs.Core.Segment __segment_Inline_5 = __segment;
                 __ProcessControllerAppPool1_1 __state_Inline_5 = ___ProcessControllerAppPool1_1;
                 Microsoft.XLANGs.Core.Envelope __envelopeReceived_1=null;
-                if (!PortBase.GetMessageIdForSubscription(__msgMatch_1, __segment_Inline_5, ((Microsoft.XLANGs.Core.Context)(__state_Inline_5)), out __envelopeReceived_1, ((ProcessControllerAppPool1._locations[3]))))
+                if (!PortBase.GetMessageIdForSubscription(__msgMatch_1, __segment_Inline_5, __state_Inline_5, out __envelopeReceived_1, ((ProcessControllerAppPool1._locations[3]))))
                     return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
 if (!this.PostProgressInc(__segment, __btsContext, 14))
@@ -382,7 +382,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 goto case 19;
             case 19:
                 __segment.SegmentDone();
-                _segments[1].PredecessorDone(((Microsoft.XLANGs.Core.Service)(this)));
+                _segments[1].PredecessorDone(this);
                 break;
         }
         return Microsoft.XLANGs.Core.StopConditions.Completed;
@@ -437,7 +437,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
             case 4:
                 // Control passes to the policy scope, which is segment 9. Step 5 resumes after
                 // segment 9 calls PredecessorDone on segment 8.
-                ___Transaction_3_5.StartContext(__segment, ((Microsoft.XLANGs.Core.Context)(___scope2_6)));
+                ___Transaction_3_5.StartContext(__segment, ___scope2_6);
                 if (!this.PostProgressInc(__segment, __btsContext, 5))
                     return Microsoft.XLANGs.Core.StopConditions.Paused;
 
@@ -469,7 +469,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 goto case 8;
             case 8:
                 __segment.SegmentDone();
-                _segments[7].PredecessorDone(((Microsoft.XLANGs.Core.Service)(this)));
+                _segments[7].PredecessorDone(this);
                 break;
         }
         return Microsoft.XLANGs.Core.StopConditions.Completed;
@@ -504,7 +504,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 // The policy works on the start message held by the enclosing transaction scope,
                 // which segment 8 copied in and referenced. If that message is null here, this
                 // line throws.
-                ___scope2_6.__policyParam_6_6__.UnderlyingXmlDocument = ((System.Xml.XmlDocument)(___Transaction_3_5.__msgStartAppPoolWorking.part.TypedValue));
+                ___scope2_6.__policyParam_6_6__.UnderlyingXmlDocument = ___Transaction_3_5.__msgStartAppPoolWorking.part.TypedValue;
                 if (!this.PostProgressInc(__segment, __btsContext, 3))
                     return Microsoft.XLANGs.Core.StopConditions.Paused;
 
@@ -513,7 +513,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 // The document type name must match the schema the ApplicationPool rules are
                 // written against. Rules bound to a different type name will not fire on this
                 // fact.
-                ___scope2_6.__policyParamAsTXD_6_6__ = new Microsoft.RuleEngine.TypedXmlDocument(@"BizTalk.Samples.Schema.schStartAppPool", ((System.Xml.XmlNode)(___scope2_6.__policyParam_6_6__.UnderlyingXmlDocument)));
+                ___scope2_6.__policyParamAsTXD_6_6__ = new Microsoft.RuleEngine.TypedXmlDocument(@"BizTalk.Samples.Schema.schStartAppPool", ___scope2_6.__policyParam_6_6__.UnderlyingXmlDocument);
                 // The proxy is released once the typed document wraps the same XmlDocument. From
                 // here on, only the typed document refers to it.
                 if (___scope2_6 != null)
@@ -560,7 +560,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
 				// cannot be changed once constructed. The old message is unreferenced only after
 				// the new one is loaded.
 				__messagetype_BizTalk_Samples_Schema_schStartAppPool __messageNew_4_6 = new __messagetype_BizTalk_Samples_Schema_schStartAppPool(@"msgStartAppPoolWorking", ___Transaction_3_5);
-                ((Microsoft.XLANGs.BaseTypes.XLANGPart)(__messageNew_4_6.part)).LoadFrom(___scope2_6.__policyParamAsTXD_6_6__.Document);
+                __messageNew_4_6.part.LoadFrom(___scope2_6.__policyParamAsTXD_6_6__.Document);
                 if (___scope2_6 != null)
                     ___scope2_6.__policyParamAsTXD_6_6__ = null;
 
@@ -568,11 +568,11 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 // were not, the previous message would stay referenced after the field points
                 // elsewhere.
                 if (___Transaction_3_5.__msgStartAppPoolWorking != null)
-                    ___Transaction_3_5.UnrefMessage(((Microsoft.XLANGs.Core.XMessage)(___Transaction_3_5.__msgStartAppPoolWorking)));
+                    ___Transaction_3_5.UnrefMessage(___Transaction_3_5.__msgStartAppPoolWorking);
 
                 ___Transaction_3_5.__msgStartAppPoolWorking = __messageNew_4_6;
                 ___Transaction_3_5.RefMessage(___Transaction_3_5.__msgStartAppPoolWorking);
-                ((Microsoft.XLANGs.Core.XMessage)(___Transaction_3_5.__msgStartAppPoolWorking)).ConstructionCompleteEvent();
+                ___Transaction_3_5.__msgStartAppPoolWorking.ConstructionCompleteEvent();
                 if (!this.PostProgressInc(__segment, __btsContext, 9))
                     return Microsoft.XLANGs.Core.StopConditions.Paused;
 
@@ -625,7 +625,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 11))
                 goto case 14;
             case 14:
                 __segment.SegmentDone();
-                _segments[8].PredecessorDone(((Microsoft.XLANGs.Core.Service)(this)));
+                _segments[8].PredecessorDone(this);
                 break;
         }
         return Microsoft.XLANGs.Core.StopConditions.Completed;

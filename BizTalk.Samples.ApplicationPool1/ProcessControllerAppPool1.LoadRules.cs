@@ -376,7 +376,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                     // original message. The old message is unref'd before the new one replaces it,
                     // so its count goes back to what it was before.
                     __messagetype_BizTalk_Samples_Schema_schStartAppPool msgStartAppPool1 = new __messagetype_BizTalk_Samples_Schema_schStartAppPool("msgStartAppPoolWorking", Transaction_2_2State);
-                    ((XLANGPart)(msgStartAppPool1.part)).LoadFrom(scope0_3State.__policyParamAsTXD_5_5__.Document);
+                    msgStartAppPool1.part.LoadFrom(scope0_3State.__policyParamAsTXD_5_5__.Document);
                     if ((scope0_3State != null)) {
                         scope0_3State.__policyParamAsTXD_5_5__ = null;
                     }

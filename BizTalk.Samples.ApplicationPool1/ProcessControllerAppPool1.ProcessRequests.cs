@@ -92,7 +92,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         step = 5;
                         break;
                     case 5:
-                        ((Microsoft.XLANGs.Core.Context)(__currentContext)).StartContext(currentSegment, ((Microsoft.XLANGs.Core.Context)(scopeContext)));
+                        __currentContext.StartContext(currentSegment, scopeContext);
                         if ((base.PostProgressInc(currentSegment, context, 6) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
@@ -102,7 +102,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         this.Tracker.FireEvent(__eventLocations[32], __eventData[4], base._stateMgrs[1].TrackDataStream);
-                        ((Microsoft.XLANGs.Core.Context)(scopeContext)).Finally();
+                        scopeContext.Finally();
                         if ((this.IsDebugged == true)) {
                             return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
                         }
@@ -180,20 +180,20 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // If no invoice is available yet, the method returns Blocked without
                         // advancing progress. Step 13 then runs again when a message matching the
                         // subscription arrives.
-                        if ((this.Port_Direct.GetMessageId(root.__subWrapper1.getSubscription(this), currentSegment, ((Microsoft.XLANGs.Core.Context)(__currentContext)), out envelope, _locations[0]) == false)) {
+                        if ((this.Port_Direct.GetMessageId(root.__subWrapper1.getSubscription(this), currentSegment, __currentContext, out envelope, _locations[0]) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Blocked;
                         }
                         // Any earlier invoice still held by the context is released before it is
                         // replaced. Without this, the old message would keep a reference for as
                         // long as the context lives.
                         if ((__currentContext.__msgInvoice != null)) {
-                            __currentContext.UnrefMessage(((Microsoft.XLANGs.Core.XMessage)(__currentContext.__msgInvoice)));
+                            __currentContext.UnrefMessage(__currentContext.__msgInvoice);
                         }
-                        __currentContext.__msgInvoice = new __messagetype_BizTalk_Samples_Schema_schInvoice("msgInvoice", ((Microsoft.XLANGs.Core.Context)(__currentContext)));
+                        __currentContext.__msgInvoice = new __messagetype_BizTalk_Samples_Schema_schInvoice("msgInvoice", __currentContext);
                         // The new message is referenced before ReceiveMessage fills it. The unref
                         // calls in this step and in step 18 balance this reference.
-                        __currentContext.RefMessage(((Microsoft.XLANGs.Core.XMessage)(__currentContext.__msgInvoice)));
-                        this.Port_Direct.ReceiveMessage(1, envelope, ((Microsoft.XLANGs.BaseTypes.XLANGMessage)(__currentContext.__msgInvoice)), null, ((Microsoft.XLANGs.Core.Context)(base._stateMgrs[1])), currentSegment);
+                        __currentContext.RefMessage(__currentContext.__msgInvoice);
+                        this.Port_Direct.ReceiveMessage(1, envelope, __currentContext.__msgInvoice, null, ((Microsoft.XLANGs.Core.Context)(base._stateMgrs[1])), currentSegment);
                         if ((base.PostProgressInc(currentSegment, context, 14) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
@@ -226,7 +226,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // The context is brought to a pending-commit state before the invoice is
                         // handed on. If that cannot happen yet, the method returns Blocked, and
                         // step 16 is retried on resume.
-                        if ((((Microsoft.XLANGs.Core.Context)(__currentContext)).PrepareToPendingCommit(currentSegment) == false)) {
+                        if ((__currentContext.PrepareToPendingCommit(currentSegment) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Blocked;
                         }
                         if ((base.PostProgressInc(currentSegment, context, 17) == false)) {
@@ -240,7 +240,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         }
                         // The invoice is handed to SubmitInvoice. This step does not record
                         // progress after the call, so step 18 follows directly in the same run.
-                        this.ExecService(((Microsoft.XLANGs.Core.Context)(__currentContext)), typeof(SubmitInvoice), new object[] {
+                        this.ExecService(__currentContext, typeof(SubmitInvoice), new object[] {
                                     __currentContext.__msgInvoice});
                         step = 18;
                         break;
@@ -253,7 +253,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // and the check in step 13 finds null.
                         if (((__currentContext != null) 
                                     && (__currentContext.__msgInvoice != null))) {
-                            __currentContext.UnrefMessage(((Microsoft.XLANGs.Core.XMessage)(__currentContext.__msgInvoice)));
+                            __currentContext.UnrefMessage(__currentContext.__msgInvoice);
                             __currentContext.__msgInvoice = null;
                         }
                         if ((base.PostProgressInc(currentSegment, context, 19) == false)) {
@@ -310,7 +310,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // controller and the calling orchestration. The method then returns
                         // Blocked. If the instance is later resumed, execution continues at step
                         // 24 and the loop goes on.
-                        this.RequestSuspend(currentSegment, ((Microsoft.XLANGs.Core.Context)(__currentContext)), ((((("Process Controller " + __currentContext.__strProcessControllerName) 
+                        this.RequestSuspend(currentSegment, __currentContext, ((((("Process Controller " + __currentContext.__strProcessControllerName) 
                                         + " has indicated the limit on suspended Orchestration Instances for ") 
                                         + __currentContext.__strCallingOrchestrationName) 
                                         + " has been reached.")));
@@ -432,7 +432,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // Suspends with the reason "Exception". If the instance is resumed, it
                         // continues at step 35 and then returns to the loop with the count still
                         // above 5. Any further -2 result therefore suspends again right away.
-                        this.RequestSuspend(currentSegment, ((Microsoft.XLANGs.Core.Context)(__currentContext)), "Exception");
+                        this.RequestSuspend(currentSegment, __currentContext, "Exception");
                         if ((base.PostProgressInc(currentSegment, context, 35) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
@@ -479,7 +479,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                     case 39:
                         // The method blocks until the posted timeout is delivered. Progress stays
                         // at step 39, so on resume this step waits again on the same timeout.
-                        if ((Microsoft.XLANGs.Core.PortBase.GetMessageIdForSubscription(this.LookupSubscription(this.__timeout0__), currentSegment, ((Microsoft.XLANGs.Core.Context)(__currentContext)), out envelope, _locations[1]) == false)) {
+                        if ((Microsoft.XLANGs.Core.PortBase.GetMessageIdForSubscription(this.LookupSubscription(this.__timeout0__), currentSegment, __currentContext, out envelope, _locations[1]) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Blocked;
                         }
                         if ((base.PostProgressInc(currentSegment, context, 40) == false)) {
@@ -545,7 +545,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                     case 46:
                         // The method blocks on the second timeout. Step 46 is retried until that
                         // timeout arrives.
-                        if ((Microsoft.XLANGs.Core.PortBase.GetMessageIdForSubscription(this.LookupSubscription(this.__timeout1__), currentSegment, ((Microsoft.XLANGs.Core.Context)(__currentContext)), out envelope, _locations[2]) == false)) {
+                        if ((Microsoft.XLANGs.Core.PortBase.GetMessageIdForSubscription(this.LookupSubscription(this.__timeout1__), currentSegment, __currentContext, out envelope, _locations[2]) == false)) {
                             return Microsoft.XLANGs.Core.StopConditions.Blocked;
                         }
                         if ((base.PostProgressInc(currentSegment, context, 47) == false)) {

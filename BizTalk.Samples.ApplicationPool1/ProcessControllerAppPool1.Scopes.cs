@@ -670,7 +670,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         // The read lock is taken first and the write locks after it, in rising ids
                         // from 0 through 8. If it returns false the method returns Blocked and
                         // retries this case later, so taking a lock can be safely repeated.
-                        if (!((Context)(___scope3_7)).LockRead(0L, this._segments[10]))
+                        if (!___scope3_7.LockRead(0L, this._segments[10]))
                         {
                             return StopConditions.Blocked;
                         }
@@ -686,7 +686,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         // assigned in cases 9 through 15. Add or remove a lock here whenever an
                         // assignment is added or removed, and keep each id unique within this
                         // segment.
-                        if (!((Context)(___scope3_7)).LockWrite(3L, this._segments[10]))
+                        if (!___scope3_7.LockWrite(3L, this._segments[10]))
                         {
                             return StopConditions.Blocked;
                         }
@@ -698,7 +698,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         
                         goto case 4;
                     case 4:
-                        if (!((Context)(___scope3_7)).LockWrite(4L, this._segments[10]))
+                        if (!___scope3_7.LockWrite(4L, this._segments[10]))
                         {
                             return StopConditions.Blocked;
                         }
@@ -710,7 +710,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         
                         goto case 5;
                     case 5:
-                        if (!((Context)(___scope3_7)).LockWrite(5L, this._segments[10]))
+                        if (!___scope3_7.LockWrite(5L, this._segments[10]))
                         {
                             return StopConditions.Blocked;
                         }
@@ -722,7 +722,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         
                         goto case 6;
                     case 6:
-                        if (!((Context)(___scope3_7)).LockWrite(6L, this._segments[10]))
+                        if (!___scope3_7.LockWrite(6L, this._segments[10]))
                         {
                             return StopConditions.Blocked;
                         }
@@ -734,7 +734,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         
                         goto case 7;
                     case 7:
-                        if (!((Context)(___scope3_7)).LockWrite(7L, this._segments[10]))
+                        if (!___scope3_7.LockWrite(7L, this._segments[10]))
                         {
                             return StopConditions.Blocked;
                         }
@@ -746,7 +746,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         
                         goto case 8;
                     case 8:
-                        if (!((Context)(___scope3_7)).LockWrite(8L, this._segments[10]))
+                        if (!___scope3_7.LockWrite(8L, this._segments[10]))
                         {
                             return StopConditions.Blocked;
                         }
@@ -762,7 +762,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         // null, unboxing throws NullReferenceException, and if it is another type
                         // it throws InvalidCastException. Either way the scope fails before any
                         // later field is read.
-                        __ProcessControllerAppPool1__1_context.__intRunningInstancesMaster = ((int)(((Microsoft.XLANGs.Core.Part)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part)).GetDistinguishedField("RunningInstances")));
+                        __ProcessControllerAppPool1__1_context.__intRunningInstancesMaster = ((int)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part.GetDistinguishedField("RunningInstances")));
                         if (!base.PostProgressInc(segment, context, 10))
                         {
                             return StopConditions.Paused;
@@ -788,7 +788,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         // This is the limit on suspended instances that makes the pool stop. It is
                         // copied as the master value, separate from intStopSuspendedLimit, so the
                         // working value can change without losing the configured one.
-                        __ProcessControllerAppPool1__1_context.__intStopSuspendedLimitMaster = ((int)(((Microsoft.XLANGs.Core.Part)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part)).GetDistinguishedField("StopSuspendedLimit")));
+                        __ProcessControllerAppPool1__1_context.__intStopSuspendedLimitMaster = ((int)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part.GetDistinguishedField("StopSuspendedLimit")));
                         if (!base.PostProgressInc(segment, context, 12))
                         {
                             return StopConditions.Paused;
@@ -798,7 +798,7 @@ namespace BizTalk.Samples.ApplicationPool1
                     case 12:
                         // The WMIIntervalSec field goes into the hold time variable. The unit
                         // stays seconds, so 30 in the message means a 30 second interval.
-                        __ProcessControllerAppPool1__1_context.__intHoldTimeSecMaster = ((int)(((Microsoft.XLANGs.Core.Part)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part)).GetDistinguishedField("WMIIntervalSec")));
+                        __ProcessControllerAppPool1__1_context.__intHoldTimeSecMaster = ((int)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part.GetDistinguishedField("WMIIntervalSec")));
                         if (!base.PostProgressInc(segment, context, 13))
                         {
                             return StopConditions.Paused;
@@ -808,7 +808,7 @@ namespace BizTalk.Samples.ApplicationPool1
                     case 13:
                         // The flags are unboxed to bool the same way as the ints. A null field
                         // throws NullReferenceException instead of defaulting to false.
-                        __ProcessControllerAppPool1__1_context.__boolStopOnSuspendsMaster = ((bool)(((Microsoft.XLANGs.Core.Part)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part)).GetDistinguishedField("StopOnSuspends")));
+                        __ProcessControllerAppPool1__1_context.__boolStopOnSuspendsMaster = ((bool)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part.GetDistinguishedField("StopOnSuspends")));
                         if (!base.PostProgressInc(segment, context, 14))
                         {
                             return StopConditions.Paused;
@@ -816,7 +816,7 @@ namespace BizTalk.Samples.ApplicationPool1
                         
                         goto case 14;
                     case 14:
-                        __ProcessControllerAppPool1__1_context.__boolIncludeDehydratedMaster = ((bool)(((Microsoft.XLANGs.Core.Part)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part)).GetDistinguishedField("IncludeDehydrated")));
+                        __ProcessControllerAppPool1__1_context.__boolIncludeDehydratedMaster = ((bool)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part.GetDistinguishedField("IncludeDehydrated")));
                         if (!base.PostProgressInc(segment, context, 15))
                         {
                             return StopConditions.Paused;
@@ -826,7 +826,7 @@ namespace BizTalk.Samples.ApplicationPool1
                     case 15:
                         // The rule cache refresh interval is in minutes and has no Master copy.
                         // Each start message overwrites it directly.
-                        __ProcessControllerAppPool1__1_context.__intCacheRefreshMin = ((int)(((Microsoft.XLANGs.Core.Part)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part)).GetDistinguishedField("RuleRefreshIntervalMin")));
+                        __ProcessControllerAppPool1__1_context.__intCacheRefreshMin = ((int)(__ProcessControllerAppPool1__1_context.__msgStartAppPoolWorking.part.GetDistinguishedField("RuleRefreshIntervalMin")));
                         if (!base.PostProgressInc(segment, context, 16))
                         {
                             return StopConditions.Paused;
@@ -836,7 +836,7 @@ namespace BizTalk.Samples.ApplicationPool1
                     case 16:
                         // Cleanup must finish before OnCommit. If it is still waiting, the method
                         // returns Blocked and the commit is tried again later, not skipped.
-                        if (!((Context)(___scope3_7)).CleanupAndPrepareToCommit(segment))
+                        if (!___scope3_7.CleanupAndPrepareToCommit(segment))
                         {
                             return StopConditions.Blocked;
                         }
@@ -855,7 +855,7 @@ namespace BizTalk.Samples.ApplicationPool1
                             return StopConditions.Paused;
                         }
                         
-                        ((Context)(___scope3_7)).OnCommit();
+                        ___scope3_7.OnCommit();
                         goto case 18;
                     case 18:
                         // The segment is marked done before segment 7 is told its predecessor

@@ -28,7 +28,7 @@ _stateMgrs[(1)] = __ProcessControllerAppPool2__1_context;
 if (!PostProgressInc(segment, context, 2)) return StopConditions.Paused;
 goto case (2);
 case (2):
-((Microsoft.XLANGs.Core.Context)__root_context).StartContext(segment, (Microsoft.XLANGs.Core.Context)__ProcessControllerAppPool2__1_context);
+__root_context.StartContext(segment, __ProcessControllerAppPool2__1_context);
 if (!PostProgressInc(segment, context, 3)) return StopConditions.Paused;
 else return StopConditions.Blocked;
 case (3):
@@ -36,12 +36,12 @@ case (3):
 // not held by persisted state.
 if (__Transaction_state != null) __Transaction_state.__strProcessControllerName = null;
 if (__Transaction_state != null) __Transaction_state.__strCallingOrchestrationName = null;
-if (__Transaction_state != null && __Transaction_state.__msgStartAppPoolWorking != null) { ((Microsoft.XLANGs.Core.Context)__Transaction_state).UnrefMessage(__Transaction_state.__msgStartAppPoolWorking); __Transaction_state.__msgStartAppPoolWorking = null; }
+if (__Transaction_state != null && __Transaction_state.__msgStartAppPoolWorking != null) { __Transaction_state.UnrefMessage(__Transaction_state.__msgStartAppPoolWorking); __Transaction_state.__msgStartAppPoolWorking = null; }
 if (__ProcessControllerAppPool2__1_context != null) __ProcessControllerAppPool2__1_context.__strProcessControllerName = null;
 if (__ProcessControllerAppPool2__1_context != null) __ProcessControllerAppPool2__1_context.__strCallingOrchestrationName = null;
 if (__ProcessControllerAppPool2__1_context != null) __ProcessControllerAppPool2__1_context.__objWMI = null;
 if (__ProcessControllerAppPool2__1_context != null && __ProcessControllerAppPool2__1_context.__ApplicationPoolSet != null) { __ProcessControllerAppPool2__1_context.__ApplicationPoolSet = null; }
-if (__ProcessControllerAppPool2__1_context != null && __ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking != null) { ((Microsoft.XLANGs.Core.Context)__ProcessControllerAppPool2__1_context).UnrefMessage(__ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking); __ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking = null; }
+if (__ProcessControllerAppPool2__1_context != null && __ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking != null) { __ProcessControllerAppPool2__1_context.UnrefMessage(__ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking); __ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking = null; }
 // The port is closed only after both scopes have released their messages.
 Port_Direct.Close(__root_context, segment);
 Port_Direct = null;
@@ -49,7 +49,7 @@ if (!__root_context.CleanupAndPrepareToCommit(segment)) return StopConditions.Bl
 if (!PostProgressInc(segment, context, 4)) return StopConditions.Paused;
 goto case (4);
 case (4):
-((Microsoft.XLANGs.Core.Context)__ProcessControllerAppPool2__1_context).Finally();
+__ProcessControllerAppPool2__1_context.Finally();
 ServiceDone(segment, (Microsoft.XLANGs.Core.Context)(_stateMgrs[(0)]));
 __root_context.OnCommit();
 break;
@@ -108,9 +108,9 @@ case (3):
 // Blocks until a message matching the first activation subscription arrives; the envelope id is
 // then bound to a fresh message object.
 if (!Port_Direct.GetMessageId(__root_context.__subWrapper0.getSubscription(this), segment, __ProcessControllerAppPool2__1_context, out env)) return StopConditions.Blocked;
-if (__ProcessControllerAppPool2__1_context.__msgStartAppPool != null) { ((Microsoft.XLANGs.Core.Context)__ProcessControllerAppPool2__1_context).UnrefMessage(__ProcessControllerAppPool2__1_context.__msgStartAppPool); }
+if (__ProcessControllerAppPool2__1_context.__msgStartAppPool != null) { __ProcessControllerAppPool2__1_context.UnrefMessage(__ProcessControllerAppPool2__1_context.__msgStartAppPool); }
 __ProcessControllerAppPool2__1_context.__msgStartAppPool = new __messagetype_BizTalk_Samples_Schema_schStartAppPool("msgStartAppPool", __ProcessControllerAppPool2__1_context);
-((Microsoft.XLANGs.Core.Context)__ProcessControllerAppPool2__1_context).RefMessage(__ProcessControllerAppPool2__1_context.__msgStartAppPool);
+__ProcessControllerAppPool2__1_context.RefMessage(__ProcessControllerAppPool2__1_context.__msgStartAppPool);
 // Receiving into the ApplicationPoolSet correlation initializes it from this message, which must
 // happen before any later follow-up on that set.
 Port_Direct.ReceiveMessage(0, env, __ProcessControllerAppPool2__1_context.__msgStartAppPool, new Microsoft.XLANGs.Core.Correlation[]{__ProcessControllerAppPool2__1_context.__ApplicationPoolSet}, (Microsoft.XLANGs.Core.Context)(_stateMgrs[1]), segment);
@@ -159,16 +159,16 @@ if (IsDebugged) return StopConditions.InBreakpoint;
 goto case (13);
 case (13):
 newVarmsgStartAppPoolWorking = new __messagetype_BizTalk_Samples_Schema_schStartAppPool("msgStartAppPoolWorking", __ProcessControllerAppPool2__1_context);
-((Microsoft.XLANGs.Core.XMessage)newVarmsgStartAppPoolWorking).CopyFrom(__ProcessControllerAppPool2__1_context.__msgStartAppPool);
-((Microsoft.XLANGs.Core.Part)newVarmsgStartAppPoolWorking.part).SetDistinguishedField("AppPoolSet", (System.String)__ProcessControllerAppPool2__1_context.__msgStartAppPool.GetPropertyValueThrows(typeof(BizTalk.Samples.Schema.AppPool)));
+newVarmsgStartAppPoolWorking.CopyFrom(__ProcessControllerAppPool2__1_context.__msgStartAppPool);
+newVarmsgStartAppPoolWorking.part.SetDistinguishedField("AppPoolSet", (System.String)__ProcessControllerAppPool2__1_context.__msgStartAppPool.GetPropertyValueThrows(typeof(BizTalk.Samples.Schema.AppPool)));
 // The original message is unreferenced right after the copy, so nothing after step 13 may read
 // msgStartAppPool.
-if (__ProcessControllerAppPool2__1_context.__msgStartAppPool != null) { ((Microsoft.XLANGs.Core.Context)__ProcessControllerAppPool2__1_context).UnrefMessage(__ProcessControllerAppPool2__1_context.__msgStartAppPool); __ProcessControllerAppPool2__1_context.__msgStartAppPool = null; }
+if (__ProcessControllerAppPool2__1_context.__msgStartAppPool != null) { __ProcessControllerAppPool2__1_context.UnrefMessage(__ProcessControllerAppPool2__1_context.__msgStartAppPool); __ProcessControllerAppPool2__1_context.__msgStartAppPool = null; }
 // Any earlier working message is unreferenced before the field is replaced, which keeps reference
 // counts balanced when this step runs again.
-if (__ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking != null) { ((Microsoft.XLANGs.Core.Context)__ProcessControllerAppPool2__1_context).UnrefMessage(__ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking); }
+if (__ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking != null) { __ProcessControllerAppPool2__1_context.UnrefMessage(__ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking); }
 __ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking = newVarmsgStartAppPoolWorking;
-((Microsoft.XLANGs.Core.Context)__ProcessControllerAppPool2__1_context).RefMessage(__ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking);
+__ProcessControllerAppPool2__1_context.RefMessage(__ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking);
 __ProcessControllerAppPool2__1_context.__msgStartAppPoolWorking.ConstructionCompleteEvent();
 if (!PostProgressInc(segment, context, 14)) return StopConditions.Paused;
 goto case (14);
@@ -192,13 +192,13 @@ _stateMgrs[(2)] = __Transaction_state;
 if (!PostProgressInc(segment, context, 17)) return StopConditions.Paused;
 goto case (17);
 case (17):
-((Microsoft.XLANGs.Core.Context)__ProcessControllerAppPool2__1_context).StartContext(segment, (Microsoft.XLANGs.Core.Context)__Transaction_state);
+__ProcessControllerAppPool2__1_context.StartContext(segment, __Transaction_state);
 if (!PostProgressInc(segment, context, 18)) return StopConditions.Paused;
 else return StopConditions.Blocked;
 case (18):
 if (!PreProgressInc(segment, context, 19)) return StopConditions.Paused;
 Tracker.FireEvent(__eventLocations[18], __eventData[4], _stateMgrs[1].TrackDataStream);
-((Microsoft.XLANGs.Core.Context)__Transaction_state).Finally();
+__Transaction_state.Finally();
 if (IsDebugged) return StopConditions.InBreakpoint;
 goto case (19);
 case (19):
@@ -244,7 +244,7 @@ goto case (26);
 case (26):
 // RequestTerminate ends this instance with a reason naming the controller; since the name was set
 // to an empty string at step 8, the text reads "named ." unless it is assigned elsewhere.
-RequestTerminate(__ProcessControllerAppPool2__1_context, (System.String)(("This is a Process Controller named ") + ((System.String)(__ProcessControllerAppPool2__1_context.__strProcessControllerName) + ((System.String)(".  Only one running instance can exist at one time.")))));
+RequestTerminate(__ProcessControllerAppPool2__1_context, "This is a Process Controller named " + __ProcessControllerAppPool2__1_context.__strProcessControllerName + ".  Only one running instance can exist at one time.");
 // The segment is marked done and control jumps past the commit steps, so no commit and no
 // PredecessorDone signal happen on the terminate path.
 segment.SegmentDone();

@@ -162,7 +162,7 @@ namespace BizTalk.Samples.ApplicationPool2
 					segment.SegmentDone();
 					// Releases segment 5, which waits on this scope's completion before it
 					// continues.
-					_segments[5].PredecessorDone(((global::Microsoft.XLANGs.Core.Service)(this)));
+					_segments[5].PredecessorDone(this);
 					break;
 			}
 			return global::Microsoft.XLANGs.Core.StopConditions.Completed;
@@ -192,7 +192,7 @@ namespace BizTalk.Samples.ApplicationPool2
 					// The condition is fixed to true, so step 17 always jumps back to step 1 and
 					// the loop only ends when the instance itself is terminated.
 					__boolean_1 = true;
-					if (!((bool)(__boolean_1)))
+					if (!__boolean_1)
 					{
 						// if logical expression evaluates to false, execute "else" branch
 						if (PostProgressInc(segment, context_1, 18))
@@ -343,7 +343,7 @@ namespace BizTalk.Samples.ApplicationPool2
 				case 19:
 					segment.SegmentDone();
 					// Signals segment 1 that the loop segment has finished.
-					_segments[1].PredecessorDone(((global::Microsoft.XLANGs.Core.Service)(this)));
+					_segments[1].PredecessorDone(this);
 					break;
 			}
 			return global::Microsoft.XLANGs.Core.StopConditions.Completed;
@@ -419,7 +419,7 @@ namespace BizTalk.Samples.ApplicationPool2
 					goto case 8;
 				case 8:
 					segment.SegmentDone();
-					_segments[7].PredecessorDone(((global::Microsoft.XLANGs.Core.Service)(this)));
+					_segments[7].PredecessorDone(this);
 					break;
 			}
 			return global::Microsoft.XLANGs.Core.StopConditions.Completed;
@@ -497,7 +497,7 @@ namespace BizTalk.Samples.ApplicationPool2
 					// altered in place, so the rule results only take effect through this
 					// reconstruction.
 					__messagetype_BizTalk_Samples_Schema_schStartAppPool __messagetype_BizTalk_Samples_Schema_schStartAppPool_2 = new __messagetype_BizTalk_Samples_Schema_schStartAppPool(@"msgStartAppPoolWorking", ___Transaction_3_5);
-					((Microsoft.XLANGs.BaseTypes.XLANGPart)(__messagetype_BizTalk_Samples_Schema_schStartAppPool_2.part)).LoadFrom(___scope2_6.__policyParamAsTXD_10_10__.Document);
+					__messagetype_BizTalk_Samples_Schema_schStartAppPool_2.part.LoadFrom(___scope2_6.__policyParamAsTXD_10_10__.Document);
 					if (___scope2_6 != null)
 					{
 						___scope2_6.__policyParamAsTXD_10_10__ = null;
@@ -559,7 +559,7 @@ namespace BizTalk.Samples.ApplicationPool2
 				case 14:
 					segment.SegmentDone();
 					// Releases segment 8, which is blocked at step 5 waiting for this scope.
-					_segments[8].PredecessorDone(((global::Microsoft.XLANGs.Core.Service)(this)));
+					_segments[8].PredecessorDone(this);
 					break;
 			}
 			return global::Microsoft.XLANGs.Core.StopConditions.Completed;

@@ -146,7 +146,7 @@ namespace BizTalk.Samples.ApplicationPool2
                             // The message may not yet be constructed; RefMessage is only called on
                             // a real message, and the reference keeps it alive while the scope
                             // holds it.
-                            if ((object)Transaction_2_2State.__msgStartAppPoolWorking != null)
+                            if (Transaction_2_2State.__msgStartAppPoolWorking != null)
                             {
                                 __context__.RefMessage(Transaction_2_2State.__msgStartAppPoolWorking);
                             }
@@ -213,7 +213,7 @@ namespace BizTalk.Samples.ApplicationPool2
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
                         Tracker.FireEvent(__eventLocations[11], __eventData[4], _stateMgrs[2].TrackDataStream);
-                        ((Microsoft.XLANGs.Core.Context)(scope0_3State)).Finally();
+                        scope0_3State.Finally();
                         if (IsDebugged)
                         {
                             return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
@@ -237,7 +237,7 @@ namespace BizTalk.Samples.ApplicationPool2
                     // incoming request. Each read is its own resumable step.
                     case 16:
                         {
-                            Transaction_2_2State.__strCallingOrchestrationName = (string)((Microsoft.XLANGs.Core.Part)(Transaction_2_2State.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"CallingOrchestrationName");
+                            Transaction_2_2State.__strCallingOrchestrationName = (string)Transaction_2_2State.__msgStartAppPoolWorking.part.GetDistinguishedField(@"CallingOrchestrationName");
                         }
                         if (!PostProgressInc(__segment__, __context__, 17))
                         {
@@ -259,7 +259,7 @@ namespace BizTalk.Samples.ApplicationPool2
 
                     case 18:
                         {
-                            Transaction_2_2State.__strProcessControllerName = (string)((Microsoft.XLANGs.Core.Part)(Transaction_2_2State.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"ProcessControllerName");
+                            Transaction_2_2State.__strProcessControllerName = (string)Transaction_2_2State.__msgStartAppPoolWorking.part.GetDistinguishedField(@"ProcessControllerName");
                         }
                         if (!PostProgressInc(__segment__, __context__, 19))
                         {
@@ -272,7 +272,7 @@ namespace BizTalk.Samples.ApplicationPool2
                             // The casts to int and bool throw if a field is missing or of another
                             // type, which ends this scope with an exception instead of storing a
                             // default.
-                            Transaction_2_2State.__intRunningInstancesMaster = (int)((Microsoft.XLANGs.Core.Part)(Transaction_2_2State.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"RunningInstances");
+                            Transaction_2_2State.__intRunningInstancesMaster = (int)Transaction_2_2State.__msgStartAppPoolWorking.part.GetDistinguishedField(@"RunningInstances");
                         }
                         if (!PostProgressInc(__segment__, __context__, 20))
                         {
@@ -282,7 +282,7 @@ namespace BizTalk.Samples.ApplicationPool2
 
                     case 20:
                         {
-                            Transaction_2_2State.__intStopSuspendedLimitMaster = (int)((Microsoft.XLANGs.Core.Part)(Transaction_2_2State.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"StopSuspendedLimit");
+                            Transaction_2_2State.__intStopSuspendedLimitMaster = (int)Transaction_2_2State.__msgStartAppPoolWorking.part.GetDistinguishedField(@"StopSuspendedLimit");
                         }
                         if (!PostProgressInc(__segment__, __context__, 21))
                         {
@@ -292,7 +292,7 @@ namespace BizTalk.Samples.ApplicationPool2
 
                     case 21:
                         {
-                            Transaction_2_2State.__intCacheRefreshMin = (int)((Microsoft.XLANGs.Core.Part)(Transaction_2_2State.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"RuleRefreshIntervalMin");
+                            Transaction_2_2State.__intCacheRefreshMin = (int)Transaction_2_2State.__msgStartAppPoolWorking.part.GetDistinguishedField(@"RuleRefreshIntervalMin");
                         }
                         if (!PostProgressInc(__segment__, __context__, 22))
                         {
@@ -305,7 +305,7 @@ namespace BizTalk.Samples.ApplicationPool2
                             // The field WMIIntervalSec is stored in the variable named
                             // __intHoldTimeSecMaster; the names differ, so match them by this
                             // line, not by name.
-                            Transaction_2_2State.__intHoldTimeSecMaster = (int)((Microsoft.XLANGs.Core.Part)(Transaction_2_2State.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"WMIIntervalSec");
+                            Transaction_2_2State.__intHoldTimeSecMaster = (int)Transaction_2_2State.__msgStartAppPoolWorking.part.GetDistinguishedField(@"WMIIntervalSec");
                         }
                         if (!PostProgressInc(__segment__, __context__, 23))
                         {
@@ -315,7 +315,7 @@ namespace BizTalk.Samples.ApplicationPool2
 
                     case 23:
                         {
-                            Transaction_2_2State.__boolStopOnSuspendsMaster = (bool)((Microsoft.XLANGs.Core.Part)(Transaction_2_2State.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"StopOnSuspends");
+                            Transaction_2_2State.__boolStopOnSuspendsMaster = (bool)Transaction_2_2State.__msgStartAppPoolWorking.part.GetDistinguishedField(@"StopOnSuspends");
                         }
                         if (!PostProgressInc(__segment__, __context__, 24))
                         {
@@ -325,7 +325,7 @@ namespace BizTalk.Samples.ApplicationPool2
 
                     case 24:
                         {
-                            Transaction_2_2State.__boolIncludeDehydratedMaster = (bool)((Microsoft.XLANGs.Core.Part)(Transaction_2_2State.__msgStartAppPoolWorking.part)).GetDistinguishedField(@"IncludeDehydrated");
+                            Transaction_2_2State.__boolIncludeDehydratedMaster = (bool)Transaction_2_2State.__msgStartAppPoolWorking.part.GetDistinguishedField(@"IncludeDehydrated");
                         }
                         if (!PostProgressInc(__segment__, __context__, 25))
                         {
@@ -441,8 +441,8 @@ namespace BizTalk.Samples.ApplicationPool2
                             // BizTalk.Samples.Schema.schStartAppPool; rules written against that
                             // schema only match facts of that document type. The proxy is dropped
                             // once the typed document holds the XML.
-                            scope0_3State.@__policyParamAsTXD_9_9__ = new Microsoft.RuleEngine.TypedXmlDocument(@"BizTalk.Samples.Schema.schStartAppPool", (System.Xml.XmlNode)scope0_3State.@__policyParam_9_9__.UnderlyingXmlDocument);
-                            if ((object)scope0_3State != null)
+                            scope0_3State.@__policyParamAsTXD_9_9__ = new Microsoft.RuleEngine.TypedXmlDocument(@"BizTalk.Samples.Schema.schStartAppPool", scope0_3State.@__policyParam_9_9__.UnderlyingXmlDocument);
+                            if (scope0_3State != null)
                             {
                                 scope0_3State.@__policyParam_9_9__ = null;
                             }
@@ -508,14 +508,14 @@ namespace BizTalk.Samples.ApplicationPool2
                     case 8:
                         {
                             var __newMsg__ = new __messagetype_BizTalk_Samples_Schema_schStartAppPool(@"msgStartAppPoolWorking", Transaction_2_2State);
-                            ((Microsoft.XLANGs.BaseTypes.XLANGPart)(__newMsg__.part)).LoadFrom(scope0_3State.@__policyParamAsTXD_9_9__.@Document);
+                            __newMsg__.part.LoadFrom(scope0_3State.@__policyParamAsTXD_9_9__.@Document);
                             // The typed document is no longer needed once its content has been
                             // loaded into the new message part.
-                            if ((object)scope0_3State != null)
+                            if (scope0_3State != null)
                             {
                                 scope0_3State.@__policyParamAsTXD_9_9__ = null;
                             }
-                            if ((object)Transaction_2_2State.__msgStartAppPoolWorking != null)
+                            if (Transaction_2_2State.__msgStartAppPoolWorking != null)
                             {
                                 Transaction_2_2State.UnrefMessage(Transaction_2_2State.__msgStartAppPoolWorking);
                             }
@@ -553,7 +553,7 @@ namespace BizTalk.Samples.ApplicationPool2
                             // built; the field is then cleared so a resumed instance does not keep
                             // a disposed object.
                             scope0_3State.@__policy_9__.Dispose();
-                            if ((object)scope0_3State != null)
+                            if (scope0_3State != null)
                             {
                                 scope0_3State.@__policy_9__ = null;
                             }
@@ -569,7 +569,7 @@ namespace BizTalk.Samples.ApplicationPool2
                             // Both assignments set the same field to null; the second only runs
                             // when the scope object exists.
                             scope0_3State.@__policyParams_9__ = null;
-                            if ((object)scope0_3State != null)
+                            if (scope0_3State != null)
                             {
                                 scope0_3State.@__policyParams_9__ = null;
                             }

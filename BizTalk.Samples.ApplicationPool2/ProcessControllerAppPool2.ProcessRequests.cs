@@ -18,7 +18,7 @@ namespace BizTalk.Samples.ApplicationPool2
         {
             Microsoft.XLANGs.Core.Envelope env = null;
             bool canExecute;
-            Microsoft.XLANGs.Core.Segment segment = (Microsoft.XLANGs.Core.Segment)this._segments[5];
+            Microsoft.XLANGs.Core.Segment segment = this._segments[5];
             Microsoft.XLANGs.Core.Context context = (Microsoft.XLANGs.Core.Context)this._stateMgrs[1];
             __ProcessControllerAppPool2_root_0 root = (__ProcessControllerAppPool2_root_0)this._stateMgrs[0];
             ____scope1_4 __scope1_4 = (____scope1_4)this._stateMgrs[4];
@@ -77,7 +77,7 @@ namespace BizTalk.Samples.ApplicationPool2
                     // Starting the child scope hands control to the engine; execution resumes at
                     // case 6 once the scope body has run, which is why Progress is set to 6 before
                     // returning Blocked.
-                    scopeVarStore.StartContext(segment, (Microsoft.XLANGs.Core.Context)__scope1_4);
+                    scopeVarStore.StartContext(segment, __scope1_4);
                     if (!this.PostProgressInc(segment, context, 6))
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     // Sending control back to Microsoft.XLANGs.Core.Engine engine...
@@ -206,7 +206,7 @@ namespace BizTalk.Samples.ApplicationPool2
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     // SubmitPO is started as a separate service and not awaited; the loop carries
                     // on at once and does not learn whether the submission succeeds.
-                    this.ExecService((Microsoft.XLANGs.Core.Context)scopeVarStore, typeof(SubmitPO), new System.Object[] {scopeVarStore.__msgPO});
+                    this.ExecService(scopeVarStore, typeof(SubmitPO), new System.Object[] {scopeVarStore.__msgPO});
                     goto case 18;
                     
                 case 18:
@@ -266,7 +266,7 @@ namespace BizTalk.Samples.ApplicationPool2
                     // RequestSuspend hands control to the engine; if the instance is later
                     // resumed, it continues at case 24 and goes back round the loop rather than
                     // ending.
-                    this.RequestSuspend(segment, (Microsoft.XLANGs.Core.Context)scopeVarStore, "Process Controller " + scopeVarStore.__strProcessControllerName + " has indicated the limit on suspended Orchestration Instances for " + scopeVarStore.__strCallingOrchestrationName + " has been reached.");
+                    this.RequestSuspend(segment, scopeVarStore, "Process Controller " + scopeVarStore.__strProcessControllerName + " has indicated the limit on suspended Orchestration Instances for " + scopeVarStore.__strCallingOrchestrationName + " has been reached.");
                     if (!this.PostProgressInc(segment, context, 24))
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     // Sending control back to Microsoft.XLANGs.Core.Engine engine...
@@ -365,7 +365,7 @@ namespace BizTalk.Samples.ApplicationPool2
                 case 34:
                     // Suspends with the reason text "Exception"; on resume execution continues at
                     // case 35 and rejoins the loop through case 42.
-                    this.RequestSuspend(segment, (Microsoft.XLANGs.Core.Context)scopeVarStore, "Exception");
+                    this.RequestSuspend(segment, scopeVarStore, "Exception");
                     if (!this.PostProgressInc(segment, context, 35))
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     // Sending control back to Microsoft.XLANGs.Core.Engine engine...

@@ -543,7 +543,7 @@ namespace BizTalk.Samples.ApplicationPool2
      case 2:
       // Takes a read lock on slot 0 of this scope. If the lock is not free the segment returns
       // Blocked and retries this same step later, because Progress has not moved past it.
-      if (!((Microsoft.XLANGs.Core.Context)___scope3_7).LockRead(0, this._segments[10]))
+      if (!___scope3_7.LockRead(0, this._segments[10]))
       {
        return Microsoft.XLANGs.Core.StopConditions.Blocked;
       }
@@ -557,7 +557,7 @@ namespace BizTalk.Samples.ApplicationPool2
      case 6:
      case 7:
      case 8:
-      if (!((Microsoft.XLANGs.Core.Context)___scope3_7).LockWrite(step, this._segments[10]))
+      if (!___scope3_7.LockWrite(step, this._segments[10]))
       {
        return Microsoft.XLANGs.Core.StopConditions.Blocked;
       }
@@ -606,7 +606,7 @@ namespace BizTalk.Samples.ApplicationPool2
      case 16:
       // Releases the scope's locks and prepares the commit. A false result blocks the segment, and
       // it runs this step again on resume.
-      if (!((Microsoft.XLANGs.Core.Context)___scope3_7).CleanupAndPrepareToCommit(segment))
+      if (!___scope3_7.CleanupAndPrepareToCommit(segment))
       {
        return Microsoft.XLANGs.Core.StopConditions.Blocked;
       }
@@ -618,7 +618,7 @@ namespace BizTalk.Samples.ApplicationPool2
       {
        return Microsoft.XLANGs.Core.StopConditions.Paused;
       }
-      ((Microsoft.XLANGs.Core.Context)___scope3_7).OnCommit();
+      ___scope3_7.OnCommit();
       step = 18;
       continue;
      case 18:
