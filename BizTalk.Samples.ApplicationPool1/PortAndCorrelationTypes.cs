@@ -55,8 +55,7 @@ namespace BizTalk.Samples.ApplicationPool1
         // original rather than a fresh binding.
         public override Microsoft.XLANGs.Core.PortBase Clone ()
         {
-            PortType_Send newPortInstance =  new BizTalk.Samples.ApplicationPool1.PortType_Send(this);
-            return newPortInstance;
+            return new BizTalk.Samples.ApplicationPool1.PortType_Send(this);
         }
         public static System.Collections.Hashtable OperationsInformation
         {

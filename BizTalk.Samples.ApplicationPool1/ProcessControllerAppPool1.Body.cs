@@ -121,8 +121,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
       // Progress is read once. Each case sets the next value through PreProgressInc or
       // PostProgressInc, so after a Paused or Blocked return the next call enters the switch at
       // the step that still has to run.
-      int segmentProgress = segment.Progress;
-      switch (segmentProgress) {
+      switch (segment.Progress) {
         case 0:
           // Every variable is reset before the prologue completes. A fresh activation never sees
           // values left by an earlier run. Of the Master values, only the two flags are set again
@@ -375,8 +374,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
           // A negative count leads to termination in cases 25 and 26. Zero or any positive value
           // goes on to case 27 and starts the worker segments. Keep that boundary if the check
           // changes.
-          bool test = (__ProcessControllerAppPool1__1_context.__intWMIResults < 0);
-          if ((test == false)) {
+          if (__ProcessControllerAppPool1__1_context.__intWMIResults >= 0) {
             if (this.PostProgressInc(segment, context, 27)) {
               goto case 27;
             }

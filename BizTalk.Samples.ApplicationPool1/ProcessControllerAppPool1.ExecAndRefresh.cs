@@ -202,9 +202,9 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
 
                 goto case 1;
             case 1:
-                // The guard is always true, so the exit path to step 18 is never taken from here.
-                bool guard = true;
-                if (!guard)
+                // The loop condition is always true, so the exit path to step 18 is never taken from here.
+                bool loopCondition = true;
+                if (!loopCondition)
 						{	
 						if (!this.PostProgressInc(__segment, __btsContext, 18))
                     return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -325,13 +325,10 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
 
                 goto case 13;
             case 13:
-                // If the timeout has not fired yet, the instance returns with stop condition 4 and
-                // may dehydrate. It resumes at this step when the timeout message arrives.
-                Microsoft.XLANGs.Core.Subscription __msgMatch_1 = (base.LookupSubscription(__timeout2__));
-                Microsoft.XLANGs.Core.Segment __segment_Inline_5 = __segment;
-                __ProcessControllerAppPool1_1 __state_Inline_5 = ___ProcessControllerAppPool1_1;
-                Microsoft.XLANGs.Core.Envelope __envelopeReceived_1=null;
-                if (!PortBase.GetMessageIdForSubscription(__msgMatch_1, __segment_Inline_5, __state_Inline_5, out __envelopeReceived_1, ((ProcessControllerAppPool1._locations[3]))))
+                // If the timeout has not fired yet, the instance returns Blocked and may dehydrate.
+                // It resumes at this step when the timeout message arrives.
+                Microsoft.XLANGs.Core.Envelope __envelopeReceived_1;
+                if (!PortBase.GetMessageIdForSubscription(base.LookupSubscription(__timeout2__), __segment, ___ProcessControllerAppPool1_1, out __envelopeReceived_1, ProcessControllerAppPool1._locations[3]))
                     return Microsoft.XLANGs.Core.StopConditions.Blocked;
 
 if (!this.PostProgressInc(__segment, __btsContext, 14))

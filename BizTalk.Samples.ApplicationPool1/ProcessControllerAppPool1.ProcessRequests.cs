@@ -13,7 +13,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
         public Microsoft.XLANGs.Core.StopConditions segment5(Microsoft.XLANGs.Core.StopConditions stopOn)
         {
             Microsoft.XLANGs.Core.Envelope envelope = null;
-            bool flag;
+            bool loopCondition;
             Microsoft.XLANGs.Core.Segment currentSegment = base._segments[5];
             Microsoft.XLANGs.Core.Context context = ((Microsoft.XLANGs.Core.Context)(base._stateMgrs[1]));
             ProcessControllerAppPool1.__ProcessControllerAppPool1_root_0 root = ((ProcessControllerAppPool1.__ProcessControllerAppPool1_root_0)(base._stateMgrs[0]));
@@ -47,8 +47,8 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // The loop condition is a constant true, so each pass always continues to
                         // step 2. Leaving the loop happens only by suspending, blocking or
                         // pausing.
-                        flag = true;
-                        if ((flag == false)) {
+                        loopCondition = true;
+                        if ((loopCondition == false)) {
                             if ((base.PostProgressInc(currentSegment, context, 54) == false)) {
                                 return Microsoft.XLANGs.Core.StopConditions.Paused;
                             }
@@ -153,8 +153,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                     case 11:
                         // Status 1 means another instance may run now. Any other value falls
                         // through to the next test at step 20.
-                        flag = (__currentContext.__intWMIResults == 1);
-                        if ((flag == false)) {
+                        if (__currentContext.__intWMIResults != 1) {
                             if ((base.PostProgressInc(currentSegment, context, 20) == false)) {
                                 return Microsoft.XLANGs.Core.StopConditions.Paused;
                             }
@@ -282,8 +281,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                     case 21:
                         // Status -1 means the controller found that the suspended-instance limit
                         // for the calling orchestration was reached.
-                        flag = (__currentContext.__intWMIResults == -1);
-                        if ((flag == false)) {
+                        if (__currentContext.__intWMIResults != -1) {
                             if ((base.PostProgressInc(currentSegment, context, 26) == false)) {
                                 return Microsoft.XLANGs.Core.StopConditions.Paused;
                             }
@@ -349,8 +347,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                     case 27:
                         // Status -2 is counted as an error. Any other value that was not matched
                         // above goes to the plain wait at step 44.
-                        flag = (__currentContext.__intWMIResults == -2);
-                        if ((flag == false)) {
+                        if (__currentContext.__intWMIResults != -2) {
                             if ((base.PostProgressInc(currentSegment, context, 44) == false)) {
                                 return Microsoft.XLANGs.Core.StopConditions.Paused;
                             }
@@ -405,8 +402,7 @@ namespace BizTalk.Samples.ApplicationPool1 {
                         // Errors are tolerated until the count passes 5. With counts 1 to 5, the
                         // instance waits and retries. On the sixth -2 result, the count becomes 6,
                         // and the instance suspends itself.
-                        flag = (__currentContext.__intExceptionCount > 5);
-                        if ((flag == false)) {
+                        if (__currentContext.__intExceptionCount <= 5) {
                             if ((base.PostProgressInc(currentSegment, context, 37) == false)) {
                                 return Microsoft.XLANGs.Core.StopConditions.Paused;
                             }

@@ -407,7 +407,6 @@ namespace BizTalk.Samples.ApplicationPool1
             
             public override void Finally()
             {
-                ProcessControllerAppPool1 svc = (ProcessControllerAppPool1)_service;
                 base.Finally();
             }
         }
@@ -596,7 +595,6 @@ namespace BizTalk.Samples.ApplicationPool1
             
             public override void Finally()
             {
-                ProcessControllerAppPool1 svc = (ProcessControllerAppPool1)_service;
                 base.Finally();
             }
         }

@@ -34,8 +34,7 @@ namespace BizTalk.Samples.ApplicationPool2
         }
         public override Microsoft.XLANGs.Core.PortBase Clone ()
         {
-            PortType_Direct newPortInstance =  new BizTalk.Samples.ApplicationPool2.PortType_Direct(this);
-            return newPortInstance;
+            return new BizTalk.Samples.ApplicationPool2.PortType_Direct(this);
         }
         public static System.Collections.Hashtable OperationsInformation
         {
@@ -102,8 +101,7 @@ namespace BizTalk.Samples.ApplicationPool2
         // original rather than a fresh binding.
         public override Microsoft.XLANGs.Core.PortBase Clone ()
         {
-            PortType_Send newPortInstance =  new BizTalk.Samples.ApplicationPool2.PortType_Send(this);
-            return newPortInstance;
+            return new BizTalk.Samples.ApplicationPool2.PortType_Send(this);
         }
         public static System.Collections.Hashtable OperationsInformation
         {

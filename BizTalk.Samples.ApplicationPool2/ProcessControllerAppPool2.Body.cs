@@ -59,7 +59,6 @@ return StopConditions.Completed;
 	
 	public StopConditions segment1(StopConditions stopOn){
 		Microsoft.XLANGs.Core.Envelope env = null;
-		bool tempBool;
 		Microsoft.XLANGs.Core.Segment segment = _segments[1];
 		Microsoft.XLANGs.Core.Context context = (Microsoft.XLANGs.Core.Context)_stateMgrs[(1)];
 		ProcessControllerAppPool2.__ProcessControllerAppPool2_root_0 __root_context = (ProcessControllerAppPool2.__ProcessControllerAppPool2_root_0)_stateMgrs[0];
@@ -69,8 +68,7 @@ Microsoft.XLANGs.RuntimeTypes.EventData eventData_1;
 __messagetype_BizTalk_Samples_Schema_schStartAppPool newVarmsgStartAppPoolWorking;
 Microsoft.XLANGs.RuntimeTypes.EventData eventData_2;
 
-int __currentProgress = segment.Progress;
-switch(__currentProgress){
+switch(segment.Progress){
 case (0):
 // All scope variables are reset to defaults before the prologue is marked complete, so a resumed
 // instance never sees values left from an earlier run.
@@ -231,8 +229,7 @@ goto case (24);
 case (24):
 // A negative result from GetRunningInfo is the only condition that sends this instance to
 // termination; zero or any positive count falls through to the parallel branches at step 27.
-tempBool = ((__ProcessControllerAppPool2__1_context.__intWMIResults) < 0);
-if (tempBool == false) { if (!PostProgressInc(segment, context, 27)) return StopConditions.Paused; goto case 27;} else
+if (__ProcessControllerAppPool2__1_context.__intWMIResults >= 0) { if (!PostProgressInc(segment, context, 27)) return StopConditions.Paused; goto case 27;} else
 {
 if (!PostProgressInc(segment, context, 25)) return StopConditions.Paused;}
 goto case (25);

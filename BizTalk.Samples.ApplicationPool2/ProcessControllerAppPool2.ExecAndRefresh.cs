@@ -173,7 +173,7 @@ namespace BizTalk.Samples.ApplicationPool2
 		/// </summary>
 		public Microsoft.XLANGs.Core.StopConditions segment7(Microsoft.XLANGs.Core.StopConditions stopOn)
 		{
-			bool __boolean_1;
+			bool loopCondition;
 			global::Microsoft.XLANGs.Core.Segment segment = _segments[7];
 			global::Microsoft.XLANGs.Core.Context context_1 = ((Microsoft.XLANGs.Core.Context)(_stateMgrs[1]));
 			__Transaction_3_5 ___Transaction_3_5 = ((__Transaction_3_5)(_stateMgrs[5]));
@@ -191,8 +191,8 @@ namespace BizTalk.Samples.ApplicationPool2
 				case 1:
 					// The condition is fixed to true, so step 17 always jumps back to step 1 and
 					// the loop only ends when the instance itself is terminated.
-					__boolean_1 = true;
-					if (!__boolean_1)
+					loopCondition = true;
+					if (!loopCondition)
 					{
 						// if logical expression evaluates to false, execute "else" branch
 						if (PostProgressInc(segment, context_1, 18))
@@ -299,7 +299,7 @@ namespace BizTalk.Samples.ApplicationPool2
 						goto case 13;
 					return global::Microsoft.XLANGs.Core.StopConditions.Paused;
 				case 13:
-					global::Microsoft.XLANGs.Core.Envelope envelope_2 = null;
+					global::Microsoft.XLANGs.Core.Envelope envelope_2;
 					// The segment stays Blocked here until the timeout message for this
 					// subscription is delivered.
 					if (!Microsoft.XLANGs.Core.PortBase.GetMessageIdForSubscription(LookupSubscription(__timeout2__), segment, context_1, out envelope_2, _locations[3]))

@@ -17,7 +17,7 @@ namespace BizTalk.Samples.ApplicationPool2
         public Microsoft.XLANGs.Core.StopConditions segment5(Microsoft.XLANGs.Core.StopConditions stopOn)
         {
             Microsoft.XLANGs.Core.Envelope env = null;
-            bool canExecute;
+            bool loopCondition;
             Microsoft.XLANGs.Core.Segment segment = this._segments[5];
             Microsoft.XLANGs.Core.Context context = (Microsoft.XLANGs.Core.Context)this._stateMgrs[1];
             __ProcessControllerAppPool2_root_0 root = (__ProcessControllerAppPool2_root_0)this._stateMgrs[0];
@@ -39,8 +39,8 @@ namespace BizTalk.Samples.ApplicationPool2
                     // The loop condition is the constant true, so the branch to case 54 is never
                     // taken and the loop only ends when the instance is suspended or terminated
                     // from outside.
-                    canExecute = true;
-                    if (!canExecute)
+                    loopCondition = true;
+                    if (!loopCondition)
                     {
                         if (!this.PostProgressInc(segment, context, 54))
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -131,8 +131,7 @@ namespace BizTalk.Samples.ApplicationPool2
                     // Only a result of exactly 1 from GetRunningInfo lets an order be taken; -1
                     // and -2 get their own branches below, and any other value falls through to
                     // the plain wait path.
-                    canExecute = scopeVarStore.__intWMIResults == 1;
-                    if (!canExecute)
+                    if (scopeVarStore.__intWMIResults != 1)
                     {
                         if (!this.PostProgressInc(segment, context, 20))
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -243,8 +242,7 @@ namespace BizTalk.Samples.ApplicationPool2
                 case 21:
                     // -1 means the suspended-instance limit was reached; this instance then
                     // suspends itself instead of taking more work.
-                    canExecute = scopeVarStore.__intWMIResults == -1;
-                    if (!canExecute)
+                    if (scopeVarStore.__intWMIResults != -1)
                     {
                         if (!this.PostProgressInc(segment, context, 26))
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -296,8 +294,7 @@ namespace BizTalk.Samples.ApplicationPool2
                 case 27:
                     // -2 is counted as an error result; any value other than 1, -1 or -2 falls
                     // through to the ordinary hold at case 44.
-                    canExecute = scopeVarStore.__intWMIResults == -2;
-                    if (!canExecute)
+                    if (scopeVarStore.__intWMIResults != -2)
                     {
                         if (!this.PostProgressInc(segment, context, 44))
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -343,8 +340,7 @@ namespace BizTalk.Samples.ApplicationPool2
                     // Strictly greater than 5: the sixth -2 result is the first to suspend, and
                     // every -2 result after that suspends again, because the count keeps rising
                     // after a resume.
-                    canExecute = scopeVarStore.__intExceptionCount > 5;
-                    if (!canExecute)
+                    if (scopeVarStore.__intExceptionCount <= 5)
                     {
                         if (!this.PostProgressInc(segment, context, 37))
                             return Microsoft.XLANGs.Core.StopConditions.Paused;

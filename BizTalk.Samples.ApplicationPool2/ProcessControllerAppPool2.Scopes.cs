@@ -340,7 +340,6 @@ namespace BizTalk.Samples.ApplicationPool2
    }
    public override void Finally()
    {
-    ProcessControllerAppPool2 service = ((ProcessControllerAppPool2)(this._service));
     base.Finally();
    }
   }
@@ -501,7 +500,6 @@ namespace BizTalk.Samples.ApplicationPool2
    }
    public override void Finally()
    {
-    ProcessControllerAppPool2 service = ((ProcessControllerAppPool2)(this._service));
     base.Finally();
    }
   }
