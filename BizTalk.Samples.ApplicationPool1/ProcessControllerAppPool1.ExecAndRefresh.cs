@@ -556,8 +556,8 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
 				// A new message is built rather than the old one being edited, because messages
 				// cannot be changed once constructed. The old message is unreferenced only after
 				// the new one is loaded.
-				__messagetype_BizTalk_Samples_Schema_schStartAppPool __messageNew_4_6 = new __messagetype_BizTalk_Samples_Schema_schStartAppPool(@"msgStartAppPoolWorking", ___Transaction_3_5);
-                __messageNew_4_6.part.LoadFrom(___scope2_6.__policyParamAsTXD_6_6__.Document);
+				__messagetype_BizTalk_Samples_Schema_schStartAppPool newVarmsgStartAppPoolWorking = new __messagetype_BizTalk_Samples_Schema_schStartAppPool(@"msgStartAppPoolWorking", ___Transaction_3_5);
+                newVarmsgStartAppPoolWorking.part.LoadFrom(___scope2_6.__policyParamAsTXD_6_6__.Document);
                 if (___scope2_6 != null)
                     ___scope2_6.__policyParamAsTXD_6_6__ = null;
 
@@ -567,7 +567,7 @@ if (!this.PostProgressInc(__segment, __btsContext, 14))
                 if (___Transaction_3_5.__msgStartAppPoolWorking != null)
                     ___Transaction_3_5.UnrefMessage(___Transaction_3_5.__msgStartAppPoolWorking);
 
-                ___Transaction_3_5.__msgStartAppPoolWorking = __messageNew_4_6;
+                ___Transaction_3_5.__msgStartAppPoolWorking = newVarmsgStartAppPoolWorking;
                 ___Transaction_3_5.RefMessage(___Transaction_3_5.__msgStartAppPoolWorking);
                 ___Transaction_3_5.__msgStartAppPoolWorking.ConstructionCompleteEvent();
                 if (!this.PostProgressInc(__segment, __btsContext, 9))

@@ -375,15 +375,15 @@ namespace BizTalk.Samples.ApplicationPool1 {
                     // A new message is built from the document the rules changed, not from the
                     // original message. The old message is unref'd before the new one replaces it,
                     // so its count goes back to what it was before.
-                    __messagetype_BizTalk_Samples_Schema_schStartAppPool msgStartAppPool1 = new __messagetype_BizTalk_Samples_Schema_schStartAppPool("msgStartAppPoolWorking", Transaction_2_2State);
-                    msgStartAppPool1.part.LoadFrom(scope0_3State.__policyParamAsTXD_5_5__.Document);
+                    __messagetype_BizTalk_Samples_Schema_schStartAppPool newVarmsgStartAppPoolWorking = new __messagetype_BizTalk_Samples_Schema_schStartAppPool("msgStartAppPoolWorking", Transaction_2_2State);
+                    newVarmsgStartAppPoolWorking.part.LoadFrom(scope0_3State.__policyParamAsTXD_5_5__.Document);
                     if ((scope0_3State != null)) {
                         scope0_3State.__policyParamAsTXD_5_5__ = null;
                     }
                     if ((Transaction_2_2State.__msgStartAppPoolWorking != null)) {
                         Transaction_2_2State.UnrefMessage(Transaction_2_2State.__msgStartAppPoolWorking);
                     }
-                    Transaction_2_2State.__msgStartAppPoolWorking = msgStartAppPool1;
+                    Transaction_2_2State.__msgStartAppPoolWorking = newVarmsgStartAppPoolWorking;
                     // The new message takes one reference from the transaction, matching the unref
                     // that the next replacement will make.
                     Transaction_2_2State.RefMessage(Transaction_2_2State.__msgStartAppPoolWorking);

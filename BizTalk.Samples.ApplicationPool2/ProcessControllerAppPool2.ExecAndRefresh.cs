@@ -496,8 +496,8 @@ namespace BizTalk.Samples.ApplicationPool2
 					// A new message is built from the possibly modified document. Messages are not
 					// altered in place, so the rule results only take effect through this
 					// reconstruction.
-					__messagetype_BizTalk_Samples_Schema_schStartAppPool __messagetype_BizTalk_Samples_Schema_schStartAppPool_2 = new __messagetype_BizTalk_Samples_Schema_schStartAppPool(@"msgStartAppPoolWorking", ___Transaction_3_5);
-					__messagetype_BizTalk_Samples_Schema_schStartAppPool_2.part.LoadFrom(___scope2_6.__policyParamAsTXD_10_10__.Document);
+					__messagetype_BizTalk_Samples_Schema_schStartAppPool newVarmsgStartAppPoolWorking = new __messagetype_BizTalk_Samples_Schema_schStartAppPool(@"msgStartAppPoolWorking", ___Transaction_3_5);
+					newVarmsgStartAppPoolWorking.part.LoadFrom(___scope2_6.__policyParamAsTXD_10_10__.Document);
 					if (___scope2_6 != null)
 					{
 						___scope2_6.__policyParamAsTXD_10_10__ = null;
@@ -507,7 +507,7 @@ namespace BizTalk.Samples.ApplicationPool2
 					// reference.
 					if (___Transaction_3_5.__msgStartAppPoolWorking != null)
 						___Transaction_3_5.UnrefMessage(___Transaction_3_5.__msgStartAppPoolWorking);
-					___Transaction_3_5.__msgStartAppPoolWorking = __messagetype_BizTalk_Samples_Schema_schStartAppPool_2;
+					___Transaction_3_5.__msgStartAppPoolWorking = newVarmsgStartAppPoolWorking;
 					___Transaction_3_5.RefMessage(___Transaction_3_5.__msgStartAppPoolWorking);
 					// Marks construction finished so the new message can be used by later shapes.
 					___Transaction_3_5.__msgStartAppPoolWorking.ConstructionCompleteEvent();

@@ -507,8 +507,8 @@ namespace BizTalk.Samples.ApplicationPool2
                     // marks the new message as fully built before anything reads it.
                     case 8:
                         {
-                            var __newMsg__ = new __messagetype_BizTalk_Samples_Schema_schStartAppPool(@"msgStartAppPoolWorking", Transaction_2_2State);
-                            __newMsg__.part.LoadFrom(scope0_3State.@__policyParamAsTXD_9_9__.@Document);
+                            var newVarmsgStartAppPoolWorking = new __messagetype_BizTalk_Samples_Schema_schStartAppPool(@"msgStartAppPoolWorking", Transaction_2_2State);
+                            newVarmsgStartAppPoolWorking.part.LoadFrom(scope0_3State.@__policyParamAsTXD_9_9__.@Document);
                             // The typed document is no longer needed once its content has been
                             // loaded into the new message part.
                             if (scope0_3State != null)
@@ -519,7 +519,7 @@ namespace BizTalk.Samples.ApplicationPool2
                             {
                                 Transaction_2_2State.UnrefMessage(Transaction_2_2State.__msgStartAppPoolWorking);
                             }
-                            Transaction_2_2State.__msgStartAppPoolWorking = __newMsg__;
+                            Transaction_2_2State.__msgStartAppPoolWorking = newVarmsgStartAppPoolWorking;
                             Transaction_2_2State.RefMessage(Transaction_2_2State.__msgStartAppPoolWorking);
                             Transaction_2_2State.__msgStartAppPoolWorking.ConstructionCompleteEvent();
                         }
