@@ -413,7 +413,7 @@ namespace StartProcess
             this.Controls.Add(this.startAppPool1);
             this.Name = "TestForm";
             this.Text = "Appliation Pool - Limit Running Orchestrations v1.0";
-            this.Load += new System.EventHandler(this.Master_Load);
+            this.Load += new System.EventHandler(this.TestForm_Load);
             this.ResumeLayout(false);
 
 		}
@@ -428,7 +428,7 @@ namespace StartProcess
 			Application.Run(new TestForm());
 		}
 
-        private void Master_Load(object sender, System.EventArgs e)
+        private void TestForm_Load(object sender, System.EventArgs e)
         {
         }
 
@@ -451,18 +451,18 @@ namespace StartProcess
 		}
 
 		/// <summary>
-		/// // This timer initializes the Application Pool Orchestrations.
+		/// This timer initializes the Application Pool Orchestrations.
 		/// </summary>
 		private void timerAppPool_Tick(object sender, System.EventArgs e)
 		{
             // Polls every 3000 ms until each process controller shows up; the timer is started by
             // either start button and by Clean Up.
-            int pl1 = myInfoRequest.GetRunningNumbers("BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1",true);
-            int pl2 = myInfoRequest.GetRunningNumbers("BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2",true);
+            int controllers1 = myInfoRequest.GetRunningNumbers("BizTalk.Samples.ApplicationPool1.ProcessControllerAppPool1",true);
+            int controllers2 = myInfoRequest.GetRunningNumbers("BizTalk.Samples.ApplicationPool2.ProcessControllerAppPool2",true);
             // A pool counts as ready only when exactly one process controller instance is running;
             // zero means it has not started yet, and two or more (for example after pressing start
             // twice via Activate All) also leaves the buttons unchanged.
-            if (pl1 == 1)
+            if (controllers1 == 1)
             {
                 this.sendWorkersAppPool1.Enabled = true;
                 this.startAppPool1.Enabled = false;
@@ -472,7 +472,7 @@ namespace StartProcess
                 if (this.statusAppPool2.Text != "Starting...")
                     timerAppPool.Stop();
             }
-            if (pl2 == 1)
+            if (controllers2 == 1)
             {
                 this.sendWorkersAppPool2.Enabled = true;
                 this.startAppPool2.Enabled = false;
@@ -525,10 +525,10 @@ namespace StartProcess
         /// Returns the count of *.xml files as text for a text box; GetFiles throws if the folder
         /// does not exist.
         /// </summary>
-        public string folderCount(DirectoryInfo Process)
+        public string folderCount(DirectoryInfo folder)
         {
             // The pattern filter means files of other types in the output folder are not counted.
-            FileInfo[] files = Process.GetFiles("*.xml");
+            FileInfo[] files = folder.GetFiles("*.xml");
             return Convert.ToString(files.GetLength(0));
         }
 
@@ -641,7 +641,7 @@ namespace StartProcess
 		}
 
 		/// <summary>
-		/// //Update Instance Info
+		/// Update Instance Info
 		/// </summary>
 		private void updateInstanceInfo_Click(object sender, System.EventArgs e)
 		{
