@@ -202,7 +202,8 @@ internal sealed partial class ProcessControllerAppPool1 : Microsoft.BizTalk.XLAN
 
                 goto case 1;
             case 1:
-                // The loop condition is always true, so the exit path to step 18 is never taken from here.
+                // The loop condition is always true, so the exit path to step 18 is never taken
+                // from here.
                 bool loopCondition = true;
                 if (!loopCondition)
 						{	
