@@ -199,6 +199,8 @@ namespace ApplicationPool.Tests
                 Assert.Equal(limit, max);
                 Assert.True(updated, "Update Instance Info showed the running workers");
                 Assert.InRange(shown, 1, limit);
+                // The last message is in Out before its worker has completed: as a user would, wait until none runs.
+                Sample.Assert(() => Sample.Info.GetRunningNumbers(worker, true) == 0, "no " + worker + " runs", 30, Pump);
                 Click(form, "stopTimers");
                 Click(form, "updateInstanceInfo");
                 Assert.Equal("7", form.Controls["receivedAppPool" + pool].Text);
